@@ -1,0 +1,82 @@
+using System;
+using PelnoRio.Entities;
+using PelnoRio.DataAccess;
+
+namespace PelnoRio.Business
+{
+    /// <summary>
+    /// Cung cấp các phương thức thao tác với lớp ImportFromAccess
+    /// </summary>
+    public class ImportFromAccess
+    {
+        /// <summary>
+        /// Tên file Access cầu chuyển dữ liệu 
+        /// </summary>
+        public string FileName
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Chuyển hết các thực thể thuộc file Access sang SQL Server
+        /// </summary>
+        /// <returns></returns>
+        public string ImportAll()
+        {
+            // Each type is imported on its own. Their returned messages are not checked, so this
+            // returns the success text whatever they report.
+            Import<CauHoi>(true);
+            Import<CauHoiNho>(true);
+            Import<ChuDe>(true);
+            Import<MonHoc>(true);
+            return "Thành công";
+
+        }
+
+        /// <summary>
+        /// Chuyển thực thể loại T thuộc file Access sang SQL Server
+        /// </summary>
+        /// <typeparam name="T">Có kiểu <seealso cref="Entity"/></typeparam>
+        /// <param name="ignoreError">Nếu true thì bỏ qua lỗi trùng khóa chính</param>
+        /// <returns></returns>
+        public string Import<T>(bool ignoreError) where T:Entity,new()
+        {
+            // Reads from the Access file named by FileName, while business writes to its default
+            // database.
+            BaseRepository<T> reposAccessFile = new BaseRepository<T>(this.FileName);
+            BaseBusiness<T> business = new BaseBusiness<T>();
+            var reang = reposAccessFile.GetAll();
+            int reangCount = 0;
+            var reangCurrent = business.GetAll();
+            try {
+                
+                // Existing rows are deleted before the import so imported rows do not collide with
+                // them.
+                foreach (var c in reangCurrent)
+                {
+                    business.Delete(c);
+                }
+
+                foreach (var c in reang)
+                {
+                    business.Create(c);
+                    reangCount+=1;
+                }
+                return String.Format("Thành công: {0} bản ghi được import.",reangCount);
+
+            } catch(Exception ex) {
+                // On any exception, the rows read before deletion are created again. The error
+                // text is returned instead of thrown.
+                foreach (var c in reangCurrent)
+                {
+                    business.Create(c);
+                }
+               
+                return "Lỗi:"+ex.Message;
+            }
+        }
+
+
+    }
+}
