@@ -44,7 +44,7 @@ namespace PelnoRio.Business
         {
             // Reads from the Access file named by FileName, while business writes to its default
             // database.
-            BaseRepository<T> reposAccessFile = new BaseRepository<T>(this.FileName);
+            PelnoRio.DataAccess.BaseRepository<T> reposAccessFile = new PelnoRio.DataAccess.BaseRepository<T>(this.FileName);
             BaseBusiness<T> business = new BaseBusiness<T>();
             var reang = reposAccessFile.GetAll();
             int reangCount = 0;

@@ -8,7 +8,7 @@ using System.Linq.Expressions;
 
 using PelnoRio.Entities;
 
-using zalnoRia.Common;
+using PelnoRio.Common;
 
 using System.Data.SqlClient;
 using System.Data;

@@ -1,0 +1,8 @@
+#!/bin/sh
+# Builds the program and starts it under Mono (on Xvfb's display when there is no other).
+set -e
+cd "$(dirname "$0")"
+. ./setup.sh
+dotnet build 003_PelnoRioGUI/PelnoRioGUI.csproj
+cd 003_PelnoRioGUI/bin/Debug
+exec mono PelnoRio.exe "$@"

@@ -1,0 +1,50 @@
+// Stand-in for ErikEJ.SqlCe's SqlCeBulkCopy (bulk insert into a SQL Server Compact table): each
+// item's public properties are written to the columns of the same name; the identity column is
+// left to the database.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Data.SqlServerCe;
+using System.Linq;
+
+namespace ErikEJ.SqlCe
+{
+    public class SqlCeBulkCopy
+    {
+        private readonly string connectionString;
+
+        public SqlCeBulkCopy(string connectionString) { this.connectionString = connectionString; }
+
+        public string DestinationTableName { get; set; }
+
+        public void WriteToServer(IEnumerable collection)
+        {
+            using (var cn = new SqlCeConnection(connectionString))
+            {
+                cn.Open();
+                var columns = new List<string>();
+                using (var c = new SQLiteCommand("PRAGMA table_info([" + DestinationTableName + "])", cn.Inner))
+                using (var r = c.ExecuteReader())
+                    while (r.Read())
+                        if (Convert.ToInt32(r.GetValue(5)) != 1 || r.GetString(2) != "INTEGER")
+                            columns.Add(r.GetString(1));
+                using (var tx = cn.Inner.BeginTransaction())
+                {
+                    foreach (object item in collection)
+                    {
+                        var props = item.GetType().GetProperties().Where(p => columns.Contains(p.Name)).ToList();
+                        string sql = "INSERT INTO [" + DestinationTableName + "] (" + string.Join(",", props.Select(p => "[" + p.Name + "]"))
+                            + ") VALUES (" + string.Join(",", props.Select(p => "@" + p.Name)) + ")";
+                        using (var c = new SQLiteCommand(sql, cn.Inner, tx))
+                        {
+                            foreach (var p in props) c.Parameters.AddWithValue("@" + p.Name, p.GetValue(item, null) ?? DBNull.Value);
+                            c.ExecuteNonQuery();
+                        }
+                    }
+                    tx.Commit();
+                }
+            }
+        }
+    }
+}
