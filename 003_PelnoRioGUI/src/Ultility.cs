@@ -19,7 +19,7 @@ using System.Management;
 using PelnoRio.GUI.ChildForms.DanhMuc;
 using System.Net.NetworkInformation;
 
-
+namespace PelnoRio.GUI {
 public static class Ultility
 {
     public static PelnoRio.GUI.ExtendedRichTextBox richTextBox = new PelnoRio.GUI.ExtendedRichTextBox();
@@ -737,4 +737,5 @@ mainFrm.btnTyLeKhaGioi,mainFrm.btnBieuDoDiem
     public static List<object> ListMenuObject;
     
 
+}
 }

@@ -4,13 +4,12 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using PelnoRio.Business.PhanQuyen;
 using PelnoRio.Business;
 using PelnoRio.Common;
 using PelnoRio.Entities;
-using PelnoRio.Entities.Phanquyen;
 using PelnoRio.GenSerial6;
 using Telerik.WinControls;
+using Enum = PelnoRio.Common.Enum;
 
 namespace PelnoRio.GUI
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using PelnoRio.Business;
 using PelnoRio.Entities;
-using PelnoRio.Common.DesignPattern;
 
 namespace PelnoRio.GUI.ChildForms
 {

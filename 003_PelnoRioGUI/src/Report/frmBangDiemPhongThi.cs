@@ -5,7 +5,6 @@ namespace PelnoRio.GUI.Report
     using Telerik.Reporting.Processing;
     using Telerik.Reporting;
     using Telerik.Reporting.Drawing;
-    using Telerik.Reporting.Charting;
     using PelnoRio.Business;
     using PelnoRio.Entities;
 

@@ -154,7 +154,7 @@ namespace PelnoRio.GUI.Report
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(frmBBSua));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(frmBienBanSua));
             this.toolStrip1 = new ToolStrip();
             this.btnEditFooter = new ToolStripButton();
             this.toolStripSeparator1 = new ToolStripSeparator();

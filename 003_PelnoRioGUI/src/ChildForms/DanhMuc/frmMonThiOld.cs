@@ -13,7 +13,6 @@ using System.Drawing;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Data;
-using PelnoRio.GUI.ChildForms.SaoLuuPhucHoi;
 
 namespace PelnoRio.GUI.ChildForms.DanhMuc
 {

@@ -10,7 +10,6 @@ using PelnoRio.GUI.ChildForms.NghiepVuThi;
 using System.Data.SqlClient;
 using PelnoRio.Common;
 using PelnoRio.GUI.Report;
-using PelnoRio.GUI.Utility;
 
 namespace PelnoRio.GUI.ChildForms.DanhMuc
 {
@@ -252,13 +251,13 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                     MessageBox.Show("Quý vị chưa chọn thí sinh.", "Thông báo", MessageBoxButtons.OK);
                     return;
                 }
-                frmBBSua f = new frmBBSua();
+                frmBienBanSua f = new frmBienBanSua();
                 string sbd = gridDanhSach.SelectedRows[0].Cells[0].Value.ToString().Trim();
                 BienBan bb = new BaseBusiness<BienBan>().Read(o=>o.MaKT == Ultility.CurrentKyThiObj.MaKT && o.SBD == sbd);
                 if (bb != null)
-                    frmBBSua.bienbanid = bb.MaBB;
+                    frmBienBanSua.bienbanid = bb.MaBB;
                 else
-                    frmBBSua.bienbanid = 0;
+                    frmBienBanSua.bienbanid = 0;
                 f.ShowDialog();
             }
         }

@@ -1,0 +1,12 @@
+// PLACEHOLDER (compile only) - to be written
+using System;
+using System.Windows.Forms;
+
+namespace PelnoRio.GUI.ChildForms.DanhMuc
+{
+    public class frmMonHoc : Form
+    {
+        public int sourceOpenForm;
+        public void ReloadList() { }
+    }
+}

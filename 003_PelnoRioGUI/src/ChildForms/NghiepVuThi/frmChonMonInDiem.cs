@@ -1,0 +1,11 @@
+// PLACEHOLDER (compile only) - to be written
+using System;
+using System.Windows.Forms;
+
+namespace PelnoRio.GUI.ChildForms.NghiepVuThi
+{
+    public class frmChonMonInDiem : Form
+    {
+
+    }
+}
