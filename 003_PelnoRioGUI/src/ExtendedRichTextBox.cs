@@ -1,4 +1,6 @@
 using System.Drawing;
+using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace PelnoRio.GUI
@@ -54,6 +56,28 @@ namespace PelnoRio.GUI
         }
 
         public Font SelectionFont2 { get; set; }
+
+        /// <summary>
+        /// The text as RTF. Mono's RichTextBox writes characters above U+00FF as \'XXXX, which is
+        /// not RTF (it reads back as other letters); they are written as \uN? here.
+        /// </summary>
+        public new string Rtf
+        {
+            get { return UnicodeEscapes(base.Rtf); }
+            set { base.Rtf = value; }
+        }
+
+        public new string SelectedRtf
+        {
+            get { return UnicodeEscapes(base.SelectedRtf); }
+            set { base.SelectedRtf = value; }
+        }
+
+        private static string UnicodeEscapes(string rtf)
+        {
+            return rtf == null ? null : Regex.Replace(rtf, @"\\'([0-9A-F]{4})",
+                m => "\\u" + (short)int.Parse(m.Groups[1].Value, NumberStyles.HexNumber) + "?");
+        }
 
         public ParaLineSpacing SelectionLineSpacing { get; set; }
 
