@@ -42,6 +42,8 @@ namespace System.Data.Entity.SqlServerCompact
             DbCommand prototype = SQLite.CreateCommandDefinition(SQLiteManifest, commandTree).CreateCommand();
             // SQLite's generator leaves the LongCount aggregate as BigCount, which SQLite calls COUNT.
             string sql = Regex.Replace(prototype.CommandText, @"\bBigCount\(", "COUNT(");
+            // Its Contains/IndexOf become CHARINDEX, whose SQLite version finds no empty string (Contains("") is true); instr finds it.
+            sql = Regex.Replace(sql, @"\bCHARINDEX\(([^,()]+), ([^,()]+)\)", "instr($2, $1)");
             var command = new SqlCeCommand { CommandText = sql, CommandType = prototype.CommandType };
             foreach (DbParameter p in prototype.Parameters)
                 command.Parameters.Add(new SqlCeParameter(p.ParameterName, p.Value)
