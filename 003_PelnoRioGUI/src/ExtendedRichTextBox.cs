@@ -1,6 +1,5 @@
 using System.Drawing;
-using System.Globalization;
-using System.Text.RegularExpressions;
+using System.Text;
 using System.Windows.Forms;
 
 namespace PelnoRio.GUI
@@ -58,25 +57,48 @@ namespace PelnoRio.GUI
         public Font SelectionFont2 { get; set; }
 
         /// <summary>
-        /// The text as RTF. Mono's RichTextBox writes characters above U+00FF as \'XXXX, which is
+        /// The text as RTF. Mono's RichTextBox writes characters above U+00FF as \' and their hex code, which is
         /// not RTF (it reads back as other letters); they are written as \uN? here.
         /// </summary>
         public new string Rtf
         {
-            get { return UnicodeEscapes(base.Rtf); }
+            get { return UnicodeEscapes(base.Rtf, Text); }
             set { base.Rtf = value; }
         }
 
         public new string SelectedRtf
         {
-            get { return UnicodeEscapes(base.SelectedRtf); }
+            get { return UnicodeEscapes(base.SelectedRtf, SelectedText); }
             set { base.SelectedRtf = value; }
         }
 
-        private static string UnicodeEscapes(string rtf)
+        /// <summary>
+        /// Mono writes the code in hex without padding (\'1B0 for U+01B0, \'E00 for U+00E0 then
+        /// "0"), so each \'... is matched with the next non-ASCII character of the text.
+        /// </summary>
+        private static string UnicodeEscapes(string rtf, string text)
         {
-            return rtf == null ? null : Regex.Replace(rtf, @"\\'([0-9A-F]{4})",
-                m => "\\u" + (short)int.Parse(m.Groups[1].Value, NumberStyles.HexNumber) + "?");
+            if (rtf == null) return null;
+            var sb = new StringBuilder();
+            int t = 0;
+            for (int i = 0; i < rtf.Length; i++)
+            {
+                if (rtf[i] == '\\' && i + 1 < rtf.Length && rtf[i + 1] == '\'')
+                {
+                    while (t < text.Length && text[t] < 0x80) t++;
+                    string hex = t < text.Length ? ((int)text[t++]).ToString("X") : "";
+                    if (hex.Length > 2 && string.CompareOrdinal(rtf, i + 2, hex, 0, hex.Length) == 0)
+                    {
+                        sb.Append("\\u" + (short)text[t - 1] + "?");
+                        i += 1 + hex.Length;
+                        continue;
+                    }
+                }
+                sb.Append(rtf[i]);
+                // An escaped backslash is copied whole, so its second half starts nothing.
+                if (rtf[i] == '\\' && i + 1 < rtf.Length) sb.Append(rtf[++i]);
+            }
+            return sb.ToString();
         }
 
         public ParaLineSpacing SelectionLineSpacing { get; set; }

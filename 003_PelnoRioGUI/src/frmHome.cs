@@ -1085,7 +1085,7 @@ namespace PelnoRio.GUI
 
         private void radMenuHuongDanSuDung_Click(object sender, EventArgs e)
         {
-            
+            radHelp_Click(sender, e);
         }
 
         private void radInDanhSach_Click(object sender, EventArgs e)
@@ -1312,7 +1312,7 @@ namespace PelnoRio.GUI
 
         private void radMenuAbout_Click(object sender, EventArgs e)
         {
-            
+            Ultility.ShowFormGioiThieu();
         }
 
         private void btnInRaWord_Click(object sender, EventArgs e)
