@@ -172,6 +172,12 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 indexD = dapAn.IndexOf(',', indexD + 2);
             }
             gridPhuongAn.Columns[(int)soCau].SortMode = DataGridViewColumnSortMode.NotSortable;
+            // Mono sizes DisplayedCells columns only when bound, before the values above are set,
+            // and makes rows no taller than the font, leaving no room for the padding: then it
+            // draws no text.
+            gridPhuongAn.AutoResizeColumns();
+            foreach (DataGridViewRow row in gridPhuongAn.Rows)
+                row.Height = gridPhuongAn.DefaultCellStyle.Font.Height + gridPhuongAn.DefaultCellStyle.Padding.Vertical + 6;
         }
         /// <summary>
         /// View and Xoa lock the answer grid and allow picking another version. Create and Edit
@@ -828,8 +834,9 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         // Chuyen phuong an sang chu hoa
         private void gridPhuongAn_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // Column 0 holds the row labels and is left as typed.
-            if (e.ColumnIndex != 0)
+            // Column 0 holds the row labels and is left as typed. Only a changed value is set back:
+            // Mono raises CellValueChanged again for an equal value, which would recurse forever.
+            if (e.ColumnIndex != 0 && gridPhuongAn[e.ColumnIndex, e.RowIndex].Value.ToString() != gridPhuongAn[e.ColumnIndex, e.RowIndex].Value.ToString().ToUpper())
                 gridPhuongAn[e.ColumnIndex, e.RowIndex].Value = gridPhuongAn[e.ColumnIndex, e.RowIndex].Value.ToString().ToUpper();
         }
 

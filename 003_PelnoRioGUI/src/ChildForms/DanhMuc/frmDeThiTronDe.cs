@@ -1100,17 +1100,19 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 // in PrintChoiceToWord.
                 PhuongAn objP = new BaseBusiness<PhuongAn>().GetAll(x => x.MaCH == objChiTietDT.MaCH
                     && x.MaCHN == objChiTietDT.MaCHN).OrderByDescending(x => x.Diem).First();
+                // Invariant: a culture's decimal comma (vi-VN "0,5") would split the entry.
+                string diem = objP.Diem.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
                 if (objChiTietDT.P1 == objP.KyHieu)
-                    dsDapAn += "A:" + objP.Diem + ",";
+                    dsDapAn += "A:" + diem + ",";
                 else if (objChiTietDT.P2 == objP.KyHieu)
-                    dsDapAn += "B:" + objP.Diem + ",";
+                    dsDapAn += "B:" + diem + ",";
                 else if (objChiTietDT.P3 == objP.KyHieu)
-                    dsDapAn += "C:" + objP.Diem + ",";
+                    dsDapAn += "C:" + diem + ",";
                 else if (objChiTietDT.P4 == objP.KyHieu)
-                    dsDapAn += "D:" + objP.Diem + ",";
+                    dsDapAn += "D:" + diem + ",";
                 else if (objChiTietDT.P5 == objP.KyHieu)
-                    dsDapAn += "E:" + objP.Diem + ",";
+                    dsDapAn += "E:" + diem + ",";
             }
             return dsDapAn;
         }
@@ -1237,6 +1239,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                     // long.Parse throws when txtSoCauHoiNho is empty or not a number.
                     objKyThi_temp.SoCau = long.Parse(txtSoCauHoiNho.Text);
                     new BaseBusiness<KyThi>().Update(objKyThi_temp);
+                    Ultility.CurrentKyThiObj.SoCau = objKyThi_temp.SoCau;
                 }
                 else
                 {
@@ -1257,6 +1260,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 objKyThi_temp.DaLapDTTM = true;
                 objKyThi_temp.SoCau = long.Parse(txtSoCauHoiNho.Text);
                 new BaseBusiness<KyThi>().Update(objKyThi_temp);
+                Ultility.CurrentKyThiObj.SoCau = objKyThi_temp.SoCau;
             }
 
             //Lay du lieu tu gridCauHoi - Cau hoi duoc check + Theo hoc phan
@@ -1889,7 +1893,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             //Hiện bảng đáp án
             string strClassName = typeof(frmBangPhuongAn).AssemblyQualifiedName;
             Type t = System.Type.GetType(strClassName);
-            frmBangPhuongAn frm = (frmBangPhuongAn)Ultility.GetChild(this, t);
+            frmBangPhuongAn frm = (frmBangPhuongAn)Ultility.GetChild(this.ParentForm, t);
             if (frm == null)
             {
                 Ultility.ShowChild(this.ParentForm, new frmBangPhuongAn());
