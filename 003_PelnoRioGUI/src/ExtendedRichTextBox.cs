@@ -1,6 +1,6 @@
+using System;
 using System.Drawing;
-using System.Globalization;
-using System.Text.RegularExpressions;
+using System.Text;
 using System.Windows.Forms;
 
 namespace PelnoRio.GUI
@@ -58,25 +58,38 @@ namespace PelnoRio.GUI
         public Font SelectionFont2 { get; set; }
 
         /// <summary>
-        /// The text as RTF. Mono's RichTextBox writes characters above U+00FF as \'XXXX, which is
-        /// not RTF (it reads back as other letters); they are written as \uN? here.
+        /// The text as RTF. Mono's RichTextBox writes a character above U+007F as \' and its code in
+        /// hex of any length (\'1B0 for "ư"), which is not RTF and cannot be told from the hex-like
+        /// letters after it; since it does so for each such character in turn, the text tells which
+        /// character each one stands for, and it is written as \uN? here.
         /// </summary>
         public new string Rtf
         {
-            get { return UnicodeEscapes(base.Rtf); }
+            get { return UnicodeEscapes(base.Rtf, Text); }
             set { base.Rtf = value; }
         }
 
         public new string SelectedRtf
         {
-            get { return UnicodeEscapes(base.SelectedRtf); }
+            get { return UnicodeEscapes(base.SelectedRtf, SelectedText); }
             set { base.SelectedRtf = value; }
         }
 
-        private static string UnicodeEscapes(string rtf)
+        private static string UnicodeEscapes(string rtf, string text)
         {
-            return rtf == null ? null : Regex.Replace(rtf, @"\\'([0-9A-F]{4})",
-                m => "\\u" + (short)int.Parse(m.Groups[1].Value, NumberStyles.HexNumber) + "?");
+            if (rtf == null) return null;
+            var sb = new StringBuilder();
+            int at = 0;
+            foreach (char c in text)
+            {
+                if (c < 128) continue;
+                string mono = "\\'" + ((int)c).ToString("X");
+                int i = rtf.IndexOf(mono, at, StringComparison.Ordinal);
+                if (i < 0) break;
+                sb.Append(rtf, at, i - at).Append("\\u").Append((short)c).Append('?');
+                at = i + mono.Length;
+            }
+            return sb.Append(rtf, at, rtf.Length - at).ToString();
         }
 
         public ParaLineSpacing SelectionLineSpacing { get; set; }

@@ -292,8 +292,8 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             rt.ReadOnly = old2;
         }
         /// <summary>
-        /// Content and option lists come from a freshly read CauHoiCache; time and the three flags
-        /// come from obj.
+        /// Content and option lists come from a freshly read CauHoiCache; time, points, kind and the
+        /// three flags come from obj.
         /// </summary>
         private void LoadObject(PelnoRio.Entities.CauHoi obj)
         {
@@ -304,6 +304,8 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             }
             catch { txtNoiDung.Text=CurrentCauHoi.CauHoi.NoiDung;}
             txtThoiGian.Text = obj.ThoiGian.ToString();
+            txtDiem.Text = obj.Diem.ToString();
+            (obj.Loai == 1 ? radCHCaNhan : radCHChung).Checked = true;
             this.chkCoCHN.Checked = obj.CoCHN == 1;
             this.chkHoanViPA.Checked = obj.CoHVPA == 1;
             this.chkHoanVi.Checked = obj.CoHVi == 1;

@@ -42,7 +42,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         
         private void frmImportHocVien_Load(object sender, EventArgs e)
         {
-            backgroundWorker1.RunWorkerAsync();
+            ImportExcel();
         }
 
         public void ImportExcel()
@@ -156,17 +156,18 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                     dsHV.Add(tam);
                 }
             }
+            Nguon = dsHV;
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            this.Hide();
+            this.Close();
         }
 
         private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             lblNap.Text = msg;
-            progressBar1.Value = percent;
+            progressBar1.Value = e.ProgressPercentage;
         }
 
 

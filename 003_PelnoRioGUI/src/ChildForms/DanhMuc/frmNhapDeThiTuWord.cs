@@ -126,7 +126,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         /// <param name="endIndex"></param>
         /// <param name="coHVPA"></param>
         /// <param name="maHP"></param>
-        private void insertCauHoiThuongVaPhuongAn(System.Windows.Forms.RichTextBox rtbCauHoi, int startIndex, int answerIndex, int endIndex, byte coHVPA, long maHP)
+        private void insertCauHoiThuongVaPhuongAn(ExtendedRichTextBox rtbCauHoi, int startIndex, int answerIndex, int endIndex, byte coHVPA, long maHP)
         {
             //Thêm phương án
             CauHoi obji = new CauHoi();
@@ -235,7 +235,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         /// <param name="coHVPA"></param>
         /// <param name="soCauHoiNho"></param>
         /// <param name="maHP"></param>
-        private void insertCauHoiNhomVaPhuongAn(RichTextBox rtbCauHoi, int startIndex, int indexContent, int endIndex, byte coHVPA, int soCauHoiNho, long maHP)
+        private void insertCauHoiNhomVaPhuongAn(ExtendedRichTextBox rtbCauHoi, int startIndex, int indexContent, int endIndex, byte coHVPA, int soCauHoiNho, long maHP)
         {
             //Thêm câu hỏi
             CauHoi obji = new CauHoi();
@@ -302,7 +302,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         /// <param name="maCauHoi"></param>
         /// <param name="coHVPA"></param>
         /// <param name="stt"></param>
-        private void insertCauHoiNhoVaPhuongAn(System.Windows.Forms.RichTextBox rtbCauHoi, int startIndex, int answerStartIndex, int endIndex, long maCauHoi, byte coHVPA, int stt)
+        private void insertCauHoiNhoVaPhuongAn(ExtendedRichTextBox rtbCauHoi, int startIndex, int answerStartIndex, int endIndex, long maCauHoi, byte coHVPA, int stt)
         {
             //cau hoi nho trong cau hoi nhom
             CauHoiNho obji = new CauHoiNho();
@@ -458,7 +458,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 alert.StartPosition = FormStartPosition.CenterScreen;
                 alert.RichTextBox2.Visible = true;
                 alert.RichTextBox2.Clear();
-                RichTextBox rtbDeThi = alert.RichTextBox2;
+                ExtendedRichTextBox rtbDeThi = alert.RichTextBox2;
                 // Text is set only to be replaced: the Rtf assignment right after it carries the
                 // formatting that the underline checks read. Every index below comes from
                 // rtbDeThi.Text, so each one matches the character positions used by Select on
@@ -601,7 +601,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             {
                 // cachImport 2 refreshes frmDeThiTronDe under ParentForm, and cachImport 1
                 // refreshes frmDanhMucCauHoi under mainFrm. Either refresh happens only when
-                // LoaiDe is 1 or 2.
+                // LoaiDe is 1 or 2, or for cachImport 1 when no test is selected.
                 if (cachImport == 2)
                 {
                     if (Ultility.CurrentKyThiObj.LoaiDe == 1 || Ultility.CurrentKyThiObj.LoaiDe == 2)
@@ -622,7 +622,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 }
                 if (cachImport == 1)
                 {
-                    if (Ultility.CurrentKyThiObj.LoaiDe == 1 || Ultility.CurrentKyThiObj.LoaiDe == 2)
+                    if (Ultility.CurrentKyThiObj == null || Ultility.CurrentKyThiObj.LoaiDe == 1 || Ultility.CurrentKyThiObj.LoaiDe == 2)
                     {
                         string a3 = typeof(frmDanhMucCauHoi).AssemblyQualifiedName;
                         Type child3 = Type.GetType(a3);
