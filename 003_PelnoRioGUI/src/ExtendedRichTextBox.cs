@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -57,8 +58,10 @@ namespace PelnoRio.GUI
         public Font SelectionFont2 { get; set; }
 
         /// <summary>
-        /// The text as RTF. Mono's RichTextBox writes characters above U+00FF as \' and their hex code, which is
-        /// not RTF (it reads back as other letters); they are written as \uN? here.
+        /// The text as RTF. Mono's RichTextBox writes a character above U+007F as \' and its code in
+        /// hex of any length (\'1B0 for "ư"), which is not RTF and cannot be told from the hex-like
+        /// letters after it; since it does so for each such character in turn, the text tells which
+        /// character each one stands for, and it is written as \uN? here.
         /// </summary>
         public new string Rtf
         {
@@ -72,33 +75,21 @@ namespace PelnoRio.GUI
             set { base.SelectedRtf = value; }
         }
 
-        /// <summary>
-        /// Mono writes the code in hex without padding (\'1B0 for U+01B0, \'E00 for U+00E0 then
-        /// "0"), so each \'... is matched with the next non-ASCII character of the text.
-        /// </summary>
         private static string UnicodeEscapes(string rtf, string text)
         {
             if (rtf == null) return null;
             var sb = new StringBuilder();
-            int t = 0;
-            for (int i = 0; i < rtf.Length; i++)
+            int at = 0;
+            foreach (char c in text)
             {
-                if (rtf[i] == '\\' && i + 1 < rtf.Length && rtf[i + 1] == '\'')
-                {
-                    while (t < text.Length && text[t] < 0x80) t++;
-                    string hex = t < text.Length ? ((int)text[t++]).ToString("X") : "";
-                    if (hex.Length > 2 && string.CompareOrdinal(rtf, i + 2, hex, 0, hex.Length) == 0)
-                    {
-                        sb.Append("\\u" + (short)text[t - 1] + "?");
-                        i += 1 + hex.Length;
-                        continue;
-                    }
-                }
-                sb.Append(rtf[i]);
-                // An escaped backslash is copied whole, so its second half starts nothing.
-                if (rtf[i] == '\\' && i + 1 < rtf.Length) sb.Append(rtf[++i]);
+                if (c < 128) continue;
+                string mono = "\\'" + ((int)c).ToString("X");
+                int i = rtf.IndexOf(mono, at, StringComparison.Ordinal);
+                if (i < 0) break;
+                sb.Append(rtf, at, i - at).Append("\\u").Append((short)c).Append('?');
+                at = i + mono.Length;
             }
-            return sb.ToString();
+            return sb.Append(rtf, at, rtf.Length - at).ToString();
         }
 
         public ParaLineSpacing SelectionLineSpacing { get; set; }
