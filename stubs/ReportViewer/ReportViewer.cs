@@ -30,7 +30,7 @@ namespace Microsoft.Reporting.WinForms
             if (LocalReport.Parameters.Count > 0)
             {
                 var text = string.Join(Environment.NewLine, LocalReport.Parameters.Select(p => p.Name + " = " + p.Value));
-                var label = new Label { Text = text };
+                var label = new Label { Text = text, Font = Font };
                 Add(label, ref y, label.GetPreferredSize(Size.Empty).Height + 4);
             }
             foreach (var source in LocalReport.DataSources)

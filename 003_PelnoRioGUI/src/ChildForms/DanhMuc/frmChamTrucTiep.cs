@@ -355,7 +355,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             }
             else
             {
-                System.Drawing.Image imgOriginal = System.Drawing.Image.FromFile(url);
+                System.Drawing.Image imgOriginal = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(url))); // GDI+ under Mono does not take the "\\" paths
                 int originalWidth = (int)(imgOriginal.Width * sizeWith);
                 int originalHeight = (int)(imgOriginal.Height * sizeHight);
                 // A very small image can scale to width 0 (1 x 0.62 truncates to 0). A Bitmap
@@ -968,11 +968,12 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
 
         #region handle function data on  PictureBox
         /// <summary>
-        /// Column 0 is the label column. Answers are kept in upper case.
+        /// Column 0 is the label column. Answers are kept in upper case. A value already in upper
+        /// case is left alone: Mono raises this event again for every value set.
         /// </summary>
         private void gridPhuongAn_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex != 0)
+            if (e.ColumnIndex != 0 && this.gridPhuongAn[e.ColumnIndex, e.RowIndex].Value.ToString() != this.gridPhuongAn[e.ColumnIndex, e.RowIndex].Value.ToString().ToUpper())
                 this.gridPhuongAn[e.ColumnIndex, e.RowIndex].Value = this.gridPhuongAn[e.ColumnIndex, e.RowIndex].Value.ToString().ToUpper();
         }
         /// <summary>

@@ -64,7 +64,7 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
         {
             if (System.IO.File.Exists(url))
             {
-                Image imgSource = Image.FromFile(url);
+                Image imgSource = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(url))); // GDI+ under Mono does not take the "\\" paths
                 // The scan is shown at 60% size. For example, 2000×3000 becomes 1200×1800.
                 int width = (int)(imgSource.Width * 0.6);
                 int height = (int)(imgSource.Height * 0.6);
