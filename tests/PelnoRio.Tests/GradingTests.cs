@@ -83,7 +83,7 @@ namespace PelnoRio.Tests
         }
 
         /// <summary>Grades from the main window ("Chấm bài"), renaming the files; returns the messages.</summary>
-        private static List<string> Grade(frmHome home, bool moi = true)
+        private static List<string> Grade(bool moi = true)
         {
             using (var d = new Dialogs()
                 .On<frmChamThi>(f => Dialogs.Click(f, "btnChamBai"))
@@ -93,8 +93,7 @@ namespace PelnoRio.Tests
                     Dialogs.Click(f, "btnChon");
                 }))
             {
-                home.btnChamBai.PerformClick();
-                Application.DoEvents();
+                Ultility.mainFrm.btnChamBai.PerformClick();
                 return d.Messages;
             }
         }
@@ -174,7 +173,7 @@ namespace PelnoRio.Tests
             Assert.False(new BaseBusiness<BienBan>().Any(o => true));
 
             Candidates();
-            Assert.Equal(new[] { "Quý vị chưa được cấp quyền sử dụng. Hệ thống chỉ chấm 50 bài thi đầu tiên." }, Grade(home));
+            Assert.Equal(new[] { "Quý vị chưa được cấp quyền sử dụng. Hệ thống chỉ chấm 50 bài thi đầu tiên." }, Grade());
             Assert.Equal("000001:101/5/10/1 000002:101/4/8/1 000003:102/3/5/1 000004:102/4/6.75/1 000005:/0/0/0", Scores());
             var log = new BaseBusiness<BienBan>().GetAll(o => true).OrderBy(o => o.FileBT).ToList();
             Assert.Equal(new[] { "KO_BT1[SaiSBD].jpg:00000*:Lỗi SBD:1", "KO_BT2[SaiSBD].jpg:000009:Không tìm thấy SBD trong CSDL:1",
@@ -186,7 +185,7 @@ namespace PelnoRio.Tests
 
             // Supplementary grading takes only the new sheet, in run 2.
             Sheet(BaiThi, "s7.jpg", "000005 102 BBCAD");
-            Grade(home, false);
+            Assert.Equal(new[] { "Quý vị chưa được cấp quyền sử dụng. Hệ thống chỉ chấm 50 bài thi đầu tiên." }, Grade(false));
             Assert.Equal(new[] { 1L, 1, 1, 1, 1, 1, 2 }, new BaseBusiness<BienBan>().GetAll(o => true).OrderBy(o => o.MaBB).Select(o => o.LanCham));
             Assert.EndsWith("000005:102/6/10/1", Scores());
         }
@@ -196,7 +195,8 @@ namespace PelnoRio.Tests
         {
             Exam(Enumerable.Repeat("000009 101 ACBDA", 51).ToArray());
             Candidates();
-            Grade(LogIn());
+            LogIn();
+            Grade();
             Assert.Equal(50, new BaseBusiness<BienBan>().GetAll(o => true).Count());
             Assert.Single(Directory.GetFiles(BaiThi, "s*.jpg"));
         }
@@ -207,7 +207,7 @@ namespace PelnoRio.Tests
             Exam(SixSheets);
             Candidates();
             var home = LogIn();
-            Grade(home);
+            Grade();
             var log = (frmBienBanCham)home.ActiveMdiChild;
             var grid = Field<DataGridView>(log, "gridDanhSach");
             Assert.Equal(6, grid.Rows.Count);
@@ -224,11 +224,11 @@ namespace PelnoRio.Tests
         [Fact]
         public void ErrorSheetsAreFixedByHandAndByTheSmartGradingOfAWrongCode()
         {
-            Exam(SixSheets.Concat(new[] { "000006 109 BBCAD" }).ToArray());
+            Exam(SixSheets.Concat(new[] { "000006 109 ACBDA" }).ToArray());
             Candidates();
             Candidates("000006");
             var home = LogIn();
-            Grade(home);
+            Grade();
             home.btnXuLyKetQuaCham.PerformClick();
             Application.DoEvents();
             var fix = (frmChamTrucTiep)home.ActiveMdiChild;
@@ -256,7 +256,7 @@ namespace PelnoRio.Tests
                 Field<Button>(fix, "btnChamThongMinh").PerformClick();
                 Assert.Equal("Đã chấm thông minh xong 1 bài thi bị sai mã đề thi.", d.Messages.Last());
             }
-            Assert.EndsWith("000005:101/4.5/9/4 000006:102/6/10/4", Scores());
+            Assert.EndsWith("000005:101/4.5/9/4 000006:101/5/10/4", Scores());
         }
 
         [Fact]
@@ -265,7 +265,7 @@ namespace PelnoRio.Tests
             Exam(SixSheets);
             Candidates();
             var home = LogIn();
-            Grade(home);
+            Grade();
             Field<Telerik.WinControls.UI.RadButtonElement>(home, "btnXuLyKetQuaBT").PerformClick();
             Application.DoEvents();
             var review = (frmXuLyKetQua)home.ActiveMdiChild;
@@ -283,6 +283,15 @@ namespace PelnoRio.Tests
             }))
                 Field<Button>(review, "btnGiaiTrinhDiem").PerformClick();
             Assert.Equal("1,1,2,0,0 Tổng điểm đạt: 4; điểm quy đổi (thang 10, làm tròn 0.25): 8", explained);
+
+            // Smart grading of the sheet takes the paper that scores best.
+            using (new Dialogs().On<frmChamThongMinh>(f =>
+            {
+                Assert.Equal("Mã đề cho điểm cao nhất: 101 Điểm: 8", Field<Label>(f, "lblDeThi").Text + " " + Field<Label>(f, "lblDiem").Text);
+                Dialogs.Click(f, "btnDongY");
+            }))
+                typeof(frmXuLyKetQua).GetMethod("btnChamThongMinh_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(review, new object[] { null, null });
+            Assert.Contains("000002:101/4/8/4", Scores());
 
             // Question 5 of paper 101 is corrected to C.
             var deThi = new BaseBusiness<DeThi>().Read(o => o.ValueofMaDT == "101");

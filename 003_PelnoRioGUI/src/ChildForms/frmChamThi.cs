@@ -166,7 +166,7 @@ namespace PelnoRio.GUI.ChildForms
                 }
                 if (MaBB <= 0) MaBB = 1;
 
-                lblThuMucBaiThi.Text = thuMucDL;
+                Invoke((Action)(() => lblThuMucBaiThi.Text = thuMucDL));
                 // Must run before dsDiem is loaded. returnDiemAlterInsert only looks rows up and
                 // never adds one, so a candidate without a row is reported as not found.
                 insertDuLieuDiem();
@@ -187,7 +187,9 @@ namespace PelnoRio.GUI.ChildForms
                 {
                     if (Ultility.CurrentLicence == null || Ultility.CurrentLicence.Version != GenSerial6.TypeOfVersion.Demo || Ultility.CurrentLicence.RemainsDays() <= 0)
                     {
-                        MessageBox.Show("Quý vị chưa được cấp quyền sử dụng. Hệ thống chỉ chấm 50 bài thi đầu tiên.", "Thông báo", MessageBoxButtons.OK); listaa = listaa.Take(50).ToList();
+                        // Shown on the window's thread: under Mono a message box of the worker's own
+                        // thread races the window's (timers, the list of open forms).
+                        Invoke((Action)(() => MessageBox.Show("Quý vị chưa được cấp quyền sử dụng. Hệ thống chỉ chấm 50 bài thi đầu tiên.", "Thông báo", MessageBoxButtons.OK))); listaa = listaa.Take(50).ToList();
                     }
                 }
 
@@ -1183,6 +1185,9 @@ namespace PelnoRio.GUI.ChildForms
 
         private void setImgColors(bool pic1, bool pic2, bool pic3, string fileName, string baiThiSo)
         {
+            // The worker's label writes go to the window's thread: under Mono the text of these
+            // auto-sized labels must not be measured and drawn on two threads at once.
+            if (InvokeRequired) { Invoke((Action)(() => setImgColors(pic1, pic2, pic3, fileName, baiThiSo))); return; }
 
             lblFileAnh.Text = fileName;
             lblBaithiSo.Text = baiThiSo;

@@ -660,7 +660,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             int maDeThiMax = 0;
 
             var diem = new BaseBusiness<Diem>().Read(o => o.MaKTLon == Ultility.CurrentKyThiObj.MaKTLon && o.MaKT == Ultility.CurrentKyThiObj.MaKT && o.SBD == bienban.SBD);
-            float markPDF = 0;//điểm thực tế không chuẩn hoá
+            float markPDF = 0, markPDFMax = 0;//điểm thực tế không chuẩn hoá
             foreach (var dethi in danhsachdethi)
             {
                 float markTemp = 0f;
@@ -685,6 +685,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 if (markMax < markTemp)
                 {
                     markMax = markTemp;
+                    markPDFMax = markPDF; // the raw score of the best version, not of the last
                     maDeThiMax = dethi.MaDT;
                 }
             }
@@ -707,7 +708,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
 
                         diem.MaDT = dethimax.ValueofMaDT;
                         diem.DiemQD = markMax;
-                        diem.DiemTong = markPDF;
+                        diem.DiemTong = markPDFMax;
                         diem.TrangThai = 4;
 
                         //Cap nhat bien ban
@@ -735,7 +736,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
 
                             diem.MaDT = dethimax.ValueofMaDT;
                             diem.DiemQD = markMax;
-                            diem.DiemTong = markPDF;
+                            diem.DiemTong = markPDFMax;
                             diem.TrangThai = 4;
 
                             //Cap nhat bien ban

@@ -349,7 +349,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 float markmax = 0;
                 int iddethimax = 0;
                 Diem diem = new BaseBusiness<Diem>().Read(o=>o.MaKTLon == Ultility.CurrentKyThiObj.MaKTLon && o.MaKT == Ultility.CurrentKyThiObj.MaKT && o.SBD == bienban.SBD);
-                float diemgoc = 0;
+                float diemgoc = 0, diemgocmax = 0;
                 // Regrades the sheet against every exam version of the current exam and keeps the
                 // one with the highest converted score.
                 foreach (var dethi in listDethi)
@@ -372,6 +372,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                     if (markmax < diemtam)
                     {
                         markmax = diemtam;
+                        diemgocmax = diemgoc; // the raw score of the best version, not of the last
                         iddethimax = dethi.MaDT;
                     }
 
@@ -398,7 +399,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                         bienban.TrangThai = 3;
                         diem.MaDT = dethiobj.ValueofMaDT;
                         diem.DiemQD = markmax;
-                        diem.DiemTong = diemgoc;
+                        diem.DiemTong = diemgocmax;
                         diem.TrangThai = 4;
                         new BaseBusiness<BienBan>().Update(bienban);
                         new BaseBusiness<Diem>().Update(diem);
