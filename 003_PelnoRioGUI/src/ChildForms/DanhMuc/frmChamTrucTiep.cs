@@ -355,7 +355,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             }
             else
             {
-                System.Drawing.Image imgOriginal = System.Drawing.Image.FromFile(url);
+                System.Drawing.Image imgOriginal = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(url))); // GDI+ under Mono does not take the "\\" paths
                 int originalWidth = (int)(imgOriginal.Width * sizeWith);
                 int originalHeight = (int)(imgOriginal.Height * sizeHight);
                 // A very small image can scale to width 0 (1 x 0.62 truncates to 0). A Bitmap
@@ -660,7 +660,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             int maDeThiMax = 0;
 
             var diem = new BaseBusiness<Diem>().Read(o => o.MaKTLon == Ultility.CurrentKyThiObj.MaKTLon && o.MaKT == Ultility.CurrentKyThiObj.MaKT && o.SBD == bienban.SBD);
-            float markPDF = 0;//điểm thực tế không chuẩn hoá
+            float markPDF = 0, markPDFMax = 0;//điểm thực tế không chuẩn hoá
             foreach (var dethi in danhsachdethi)
             {
                 float markTemp = 0f;
@@ -685,6 +685,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 if (markMax < markTemp)
                 {
                     markMax = markTemp;
+                    markPDFMax = markPDF; // the raw score of the best version, not of the last
                     maDeThiMax = dethi.MaDT;
                 }
             }
@@ -707,7 +708,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
 
                         diem.MaDT = dethimax.ValueofMaDT;
                         diem.DiemQD = markMax;
-                        diem.DiemTong = markPDF;
+                        diem.DiemTong = markPDFMax;
                         diem.TrangThai = 4;
 
                         //Cap nhat bien ban
@@ -735,7 +736,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
 
                             diem.MaDT = dethimax.ValueofMaDT;
                             diem.DiemQD = markMax;
-                            diem.DiemTong = markPDF;
+                            diem.DiemTong = markPDFMax;
                             diem.TrangThai = 4;
 
                             //Cap nhat bien ban
@@ -968,11 +969,12 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
 
         #region handle function data on  PictureBox
         /// <summary>
-        /// Column 0 is the label column. Answers are kept in upper case.
+        /// Column 0 is the label column. Answers are kept in upper case. A value already in upper
+        /// case is left alone: Mono raises this event again for every value set.
         /// </summary>
         private void gridPhuongAn_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex != 0)
+            if (e.ColumnIndex != 0 && this.gridPhuongAn[e.ColumnIndex, e.RowIndex].Value.ToString() != this.gridPhuongAn[e.ColumnIndex, e.RowIndex].Value.ToString().ToUpper())
                 this.gridPhuongAn[e.ColumnIndex, e.RowIndex].Value = this.gridPhuongAn[e.ColumnIndex, e.RowIndex].Value.ToString().ToUpper();
         }
         /// <summary>
