@@ -32,5 +32,13 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
             this.Text = "Đang xử lý";
             this.ResumeLayout(false);
         }
+
+        // The jobs end the modal window with Hide(); Mono then leaves the other windows disabled
+        // (.NET ends the modal loop), so a hidden modal window closes itself.
+        protected override void OnVisibleChanged(System.EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!Visible && Modal) Close();
+        }
     }
 }

@@ -235,7 +235,8 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             btnOK.Enabled = true;
-            this.Hide();
+            // Close, not Hide: under Mono a hidden modal window leaves the main window disabled.
+            this.Close();
         }
     }
 }

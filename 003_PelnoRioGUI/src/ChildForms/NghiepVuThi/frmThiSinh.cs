@@ -143,7 +143,7 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
                 // It then sorts by room and SBD, so each room's rows are contiguous. TachPhong,
                 // the break button in gridDanhSach_CellClick and the shading all compare
                 // neighbouring rows and depend on this order.
-                DSThiSinh = new BindingList<ThiSinh>(new BindingList<ThiSinh>(DSThiSinh).Where(p => (p.HoTen != null && p.HoTen.Contains(txtSearch.Text)) || p.SBD.Contains(txtSearch.Text)).OrderBy(o => o.SoPhong).ThenBy(o=>o.SBD).ToList());
+                DSThiSinh = new BindingList<ThiSinh>(new BindingList<ThiSinh>(DSThiSinh).Where(p => (p.HoTen != null && p.HoTen.Contains(txtSearch.Text)) || (p.SBD != null && p.SBD.Contains(txtSearch.Text))).OrderBy(o => o.SoPhong).ThenBy(o=>o.SBD).ToList());
                 gridDanhSach.DataSource = DSThiSinh;
                 this.gridDanhSach.Refresh();
                 lblTenKyThi.Text = Ultility.CurrentKyThiLonObj.TenKT;
@@ -186,11 +186,11 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
             {
                 DSThiSinh = new BindingList<ThiSinh>(
                                 new BaseBusiness<ThiSinh>().GetAll(p => p.MaKTLon == Ultility.CurrentKyThiLonObj.MaKTLon).ToList()
-                                .Where(p => (p.HoTen != null && p.HoTen.Contains(txtSearch.Text)) || p.SBD.Contains(txtSearch.Text))
+                                .Where(p => (p.HoTen != null && p.HoTen.Contains(txtSearch.Text)) || (p.SBD != null && p.SBD.Contains(txtSearch.Text)))
                                 .OrderBy(o => o.SoPhong).ThenBy(o => o.SBD).ToList());
-                // Binding to the type first drops the old binding, which forces a full rebind to
-                // the new list.
-                gridDanhSach.DataSource = typeof(List<ThiSinh>);
+                // Unbinding first drops the old binding, which forces a full rebind to the new
+                // list (Mono's grid cannot bind to a Type).
+                gridDanhSach.DataSource = null;
                 gridDanhSach.DataSource = DSThiSinh;
                 this.gridDanhSach.Refresh();
 
@@ -618,7 +618,7 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
             if (source.SBD == null || source.SBD.Trim() == string.Empty) return false;
             try
             {
-                return  DSThiSinh.Any(o => o.SBD.Trim() == source.SBD);
+                return  DSThiSinh.Any(o => o.SBD != null && o.SBD.Trim() == source.SBD);
             }
             catch
             {
