@@ -327,6 +327,7 @@ namespace PelnoRio.GUI
             // subject give SoMon = 3.
             frmReportBangDiem.SoMon = soBaoDanhList.Count;
             frmReportBangDiem.IntheoLop = false;
+            new BangDiemBusiness().TruyenDiemTongHop(maKyThiLon);
             frmReportBangDiem.BangDiemData =
                 new BangDiemReport().GetBangDiem(new BaseBusiness<DiemTongHop>().GetAll(o => o.MaKTLon == maKyThiLon).ToList(),
                                                  Ultility.CurrentKyThiLonObj.TenKT, footer, courseSchool, courseAgency, monHocList.ToList(), soBaoDanhList,

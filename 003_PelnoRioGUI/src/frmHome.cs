@@ -375,6 +375,7 @@ namespace PelnoRio.GUI
 
             frm.IntheoLop = false;
 
+            new BangDiemBusiness().TruyenDiemTongHop(currentKTL);
             List<DiemTongHop> listDiems;
             // A full licence, or a demo licence with days left, prints every score row for the
             // exam. Any other case, including no licence at all, keeps only the first 25 rows. For

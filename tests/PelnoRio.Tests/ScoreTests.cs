@@ -53,7 +53,6 @@ namespace PelnoRio.Tests
             {
                 string sbd = (i + 1).ToString("000000");
                 var ts = new BaseBusiness<ThiSinh>().Insert(new ThiSinh { MaKTLon = ktl, SBD = sbd, HoTen = "Thí sinh " + (i + 1), TenNguon = "10A" + (i / 2 + 1) });
-                new BaseBusiness<DiemTongHop>().Create(new DiemTongHop { MaTS = ts.MaTS, MaKTLon = ktl, SBD = sbd, HoTen = ts.HoTen, TenNguon = ts.TenNguon, D1 = i < 6 ? Toan[i] : 6, D2 = i < 6 ? Van[i] : 7 });
                 if (i >= 6)
                     continue;
                 new BaseBusiness<Diem>().Create(new Diem { STT = 1, MaKTLon = ktl, MaKT = toan, MaTS = ts.MaTS, SBD = sbd, MaDT = MaDe[i], BaiLam = BaiLam[i], DiemQD = Toan[i], FileBT = i < 5 ? "bt" + i : "", TrangThai = i < 5 ? 1 : 0 });

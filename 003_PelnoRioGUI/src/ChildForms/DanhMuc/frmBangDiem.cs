@@ -33,7 +33,8 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         }
 
         /// <summary>
-        /// Reads the table again (the flag the callers pass changes nothing here).
+        /// Builds the session's summary from its scores and reads it again (the flag the callers
+        /// pass changes nothing here).
         /// </summary>
         public void ReloadList(bool reload)
         {
@@ -42,6 +43,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             List<KyThi> monThi = new List<KyThi>();
             if (kyThiLon != null)
             {
+                new BangDiemBusiness().TruyenDiemTongHop(kyThiLon.MaKTLon);
                 diems = new BaseBusiness<DiemTongHop>().GetAll(o => o.MaKTLon == kyThiLon.MaKTLon).ToList();
                 monThi = new BaseBusiness<KyThi>().GetAll(o => o.MaKTLon == kyThiLon.MaKTLon && o.DaChamDiem).OrderBy(o => o.STT).ToList();
             }

@@ -32,6 +32,7 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
 
         private void btnIn_Click(object sender, EventArgs e)
         {
+            new BangDiemBusiness().TruyenDiemTongHop(Ultility.CurrentKyThiLonObj.MaKTLon);
             new PelnoRio.GUI.Report.frmBangDiemMon().ShowDialog();
         }
 
