@@ -23,12 +23,10 @@ namespace ErikEJ.SqlCe
             using (var cn = new SqlCeConnection(connectionString))
             {
                 cn.Open();
-                var columns = new List<string>();
-                using (var c = new SQLiteCommand("PRAGMA table_info([" + DestinationTableName + "])", cn.Inner))
-                using (var r = c.ExecuteReader())
-                    while (r.Read())
-                        if (Convert.ToInt32(r.GetValue(5)) != 1 || r.GetString(2) != "INTEGER")
-                            columns.Add(r.GetString(1));
+                string key;
+                bool identity;
+                List<string> columns = cn.Columns(DestinationTableName, out key, out identity);
+                if (identity) columns.Remove(key);
                 using (var tx = cn.Inner.BeginTransaction())
                 {
                     foreach (object item in collection)

@@ -72,6 +72,27 @@ namespace System.Data.SqlServerCe
 
         public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
 
+        /// <summary>
+        /// The columns of an open connection's table in their order, its primary key column, and
+        /// whether that key is an identity (INTEGER PRIMARY KEY) the database fills.
+        /// </summary>
+        internal System.Collections.Generic.List<string> Columns(string table, out string key, out bool identity)
+        {
+            var columns = new System.Collections.Generic.List<string>();
+            key = null;
+            identity = false;
+            using (var c = new SQLiteCommand("PRAGMA table_info([" + table + "])", Inner))
+            using (var r = c.ExecuteReader())
+                while (r.Read())
+                {
+                    columns.Add(r.GetString(1));
+                    if (Convert.ToInt32(r.GetValue(5)) != 1) continue;
+                    key = r.GetString(1);
+                    identity = r.GetString(2) == "INTEGER";
+                }
+            return columns;
+        }
+
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
             return new SqlCeTransaction(this, Inner.BeginTransaction());

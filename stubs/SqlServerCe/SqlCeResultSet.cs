@@ -30,7 +30,7 @@ namespace System.Data.SqlServerCe
     {
         private readonly SqlCeCommand command;
         private readonly string table;
-        private readonly List<string> columns = new List<string>();
+        private readonly List<string> columns;
         private readonly string key;
         private readonly SQLiteTransaction transaction;
         private object position;
@@ -39,13 +39,8 @@ namespace System.Data.SqlServerCe
         {
             this.command = command;
             table = command.CommandText;
-            using (var c = new SQLiteCommand("PRAGMA table_info([" + table + "])", command.Connection.Inner))
-            using (var r = c.ExecuteReader())
-                while (r.Read())
-                {
-                    columns.Add(r.GetString(1));
-                    if (Convert.ToInt32(r.GetValue(5)) == 1) key = r.GetString(1);
-                }
+            bool identity;
+            columns = command.Connection.Columns(table, out key, out identity);
             if (columns.Count == 0) throw new SqlCeException("The table " + table + " does not exist.", null);
             transaction = command.Connection.Inner.BeginTransaction();
         }
