@@ -75,24 +75,6 @@ namespace PelnoRio.Tests
             }
         }
 
-        // Mono's file dialogs run an internal CommonDialog.DialogForm: type the name and press Open/Save.
-        private static string pick;
-        private static Dialogs OnFileDialog(Dialogs d, string path)
-        {
-            pick = path;
-            Type t = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
-            Delegate act = Delegate.CreateDelegate(typeof(Action<>).MakeGenericType(t), typeof(CandidateTests).GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(t));
-            return (Dialogs)typeof(Dialogs).GetMethod("On").MakeGenericMethod(t).Invoke(d, new object[] { act });
-        }
-
-        private static void Pick<T>(T form) where T : Form
-        {
-            object dlg = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-            Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
-            ((ComboBox)field("fileNameComboBox")).Text = pick;
-            form.BeginInvoke((Action)((Button)field("openSaveButton")).PerformClick);
-        }
-
         [Fact]
         public void ListAddsEditsSearchesMovesAndDeletesCandidates()
         {
@@ -162,7 +144,7 @@ namespace PelnoRio.Tests
                 new object[] { "Lê Văn Cường", new DateTime(2008, 6, 1), "10A2", 3, "HS1" }, new object[] { "Vũ Thị Dung", "7/9/2008", "10A2", "", "HS2" });
             string bad = Xlsx("loi.xlsx", new object[] { "Họ tên", "Ngày sinh" }, new object[] { "Bùi Văn Em", "12/04/2008" }, new object[] { "Ngô Thị Giang", "31/02/2008" });
             foreach (string file in new[] { good, bad })
-                using (var d = OnFileDialog(new Dialogs(), file).On<frmPreviewExcelFile>(p => Dialogs.Click(p, "btnChon")))
+                using (var d = new Dialogs().File(file).On<frmPreviewExcelFile>(p => Dialogs.Click(p, "btnChon")))
                 {
                     home.btnNhapDSThiExcel.PerformClick();
                     var w = (BackgroundWorker)Dialogs.Field(List, "backGroundImport");
@@ -300,7 +282,7 @@ namespace PelnoRio.Tests
             CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("vi-VN");
             try
             {
-                using (OnFileDialog(new Dialogs(), file))
+                using (new Dialogs().File(file))
                     home.btnExportExcel.PerformClick();
             }
             finally { CultureInfo.DefaultThreadCurrentCulture = culture; }

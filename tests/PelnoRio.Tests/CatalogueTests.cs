@@ -68,22 +68,6 @@ namespace PelnoRio.Tests
             Call(f, "gridDanhSach_CellClick", null, new DataGridViewCellEventArgs(0, index));
         }
 
-        /// <summary>Answers Mono's file dialog (an internal form) with a path.</summary>
-        private static Timer FileDialog(string path)
-        {
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible);
-                if (f == null) return;
-                t.Stop();
-                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            };
-            t.Start();
-            return t;
-        }
-
         /// <summary>Adds an option to an option list: its content and its points.</summary>
         private static void Option(ucPhuongAn uc, string text, string diem)
         {
@@ -148,7 +132,7 @@ namespace PelnoRio.Tests
             }))
                 Menu("menuCapNhatHocVien_Click");
             frmSinhVien f = Child<frmSinhVien>();
-            using (var d = new Dialogs().On<frmPreviewExcelFile>(p => Dialogs.Click(p, "btnChon")))
+            using (var d = new Dialogs().File(xlsx).On<frmPreviewExcelFile>(p => Dialogs.Click(p, "btnChon")))
             {
                 foreach (string[] sv in new[] { new[] { "HS001", "Nguyễn Văn An", "03/02/2008" }, new[] { "HS002", "", "" }, new[] { "HS002", "Trần Thị Bình", "15/9/2008" } })
                 {
@@ -158,8 +142,7 @@ namespace PelnoRio.Tests
                     Set(f, "txtNgaySinh", sv[2]);
                     Press(f, "btnSave");
                 }
-                using (FileDialog(xlsx))
-                    Press(f, "btnImportHocSinh");
+                Press(f, "btnImportHocSinh");
                 Assert.Equal(new[] { "Vui lòng nhập: Họ tên", "Đã nạp 1 học sinh từ file excel." }, d.Messages);
                 Assert.Empty(d.Unexpected);
             }
@@ -346,11 +329,11 @@ namespace PelnoRio.Tests
             Docx(dung, false);
             using (var d = new Dialogs().On<frmNhapDeThiTuWord>(w => w.BeginInvoke((Action)(() =>
             {
-                using (FileDialog(loi)) w.ReadMsWord();
+                w.ReadMsWord();
                 Press(w, "button1");
-                using (FileDialog(dung)) w.ReadMsWord();
+                w.ReadMsWord();
                 Press(w, "button1");
-            }))))
+            }))).File(loi).File(dung))
             {
                 Press(f, "btnNhapTuWord");
                 Assert.Equal(new[] { "Ký hiệu bắt đầu câu hỏi #Q[ nhiều hơn ký hiệu kết thúc #EQ câu hỏi", "Đã nhập ngân hàng câu hỏi thành công" }, d.Messages);

@@ -39,6 +39,24 @@ namespace PelnoRio.Tests
             return this;
         }
 
+        /// <summary>
+        /// When Mono's open or save file dialog (its internal CommonDialog.DialogForm) shows, type
+        /// the path and press Open/Save.
+        /// </summary>
+        public Dialogs File(string path)
+        {
+            steps.Enqueue(f =>
+            {
+                if (f.GetType().Name != "DialogForm" || !f.Visible) return false;
+                object dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                ((ComboBox)field("fileNameComboBox")).Text = path;
+                f.BeginInvoke((Action)((Button)field("openSaveButton")).PerformClick);
+                return true;
+            });
+            return this;
+        }
+
         /// <summary>The answer to the next message box (Yes, No...).</summary>
         public Dialogs Answer(DialogResult result)
         {

@@ -79,26 +79,6 @@ namespace PelnoRio.Tests
             ((RadButtonElement)Dialogs.Field(home, button)).PerformClick();
         }
 
-        /// <summary>Answers Mono's save-file dialog (a CommonDialog form) with the given file.</summary>
-        private static Timer SaveAs(string file)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == "DialogForm" && o.Visible);
-                if (f == null)
-                    return;
-                timer.Stop();
-                var all = new List<Control>();
-                for (var next = new Queue<Control>(new[] { f }); next.Count > 0; )
-                    foreach (Control c in next.Dequeue().Controls) { all.Add(c); next.Enqueue(c); }
-                all.First(c => c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                ((Button)all.First(c => c is Button && c.Text.Contains("Save"))).PerformClick();
-            };
-            timer.Start();
-            return timer;
-        }
-
         [Fact]
         public void ScoreTableShowsTheSessionAndExportsIt()
         {
@@ -110,8 +90,7 @@ namespace PelnoRio.Tests
             Assert.Equal(new object[] { "000003", 7.5f, 9f }, new[] { 1, 8, 9 }.Select(i => grid.Rows[2].Cells[i].Value));
 
             string file = Path.Combine(Folder, "bangdiem.xlsx");
-            using (new Dialogs())
-            using (SaveAs(file))
+            using (new Dialogs().File(file))
                 home.btnExportExcelBangDiem.PerformClick();
             using (var reader = ExcelReaderFactory.CreateReader(File.OpenRead(file)))
             {

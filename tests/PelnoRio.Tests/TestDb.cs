@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using PelnoRio.GUI;
 using Xunit;
 
@@ -27,6 +28,10 @@ namespace PelnoRio.Tests
             Ultility.CurrentKyThiObj = null;
             Ultility.CurrentKyThiLonObj = null;
             Ultility.CurrentLicence = null;
+            // Mono's file dialogs open where the last one was left (kept in ~/.mono/mwf_config);
+            // start them in this test's folder, which exists.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue")
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", Folder });
         }
 
         public virtual void Dispose()
