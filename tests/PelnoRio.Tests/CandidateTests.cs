@@ -28,18 +28,8 @@ namespace PelnoRio.Tests
 
         public CandidateTests()
         {
-            home = Ultility.mainFrm;
             kt = new BaseBusiness<KyThiLon>().Insert(new KyThiLon { TenKT = "Học kỳ 1", NgayLap = DateTime.Today, MacDinh = 1 });
-            using (new Dialogs().On<FmLogin>(f =>
-            {
-                ((TextBox)Dialogs.Field(f, "txtUserName")).Text = "admin";
-                ((TextBox)Dialogs.Field(f, "txtPassword")).Text = "admin";
-                Dialogs.Click(f, "btnOK");
-            }))
-            {
-                home.Show();
-                Application.DoEvents();
-            }
+            home = StartAsAdmin();
         }
 
         private ThiSinh Add(string hoTen, string sbd, long phong = 1, string nguon = null)

@@ -25,16 +25,7 @@ namespace PelnoRio.Tests
         /// <summary>Starts the program's main window and logs in as admin.</summary>
         public CatalogueTests()
         {
-            using (new Dialogs().On<FmLogin>(f =>
-            {
-                ((TextBox)Dialogs.Field(f, "txtUserName")).Text = "admin";
-                ((TextBox)Dialogs.Field(f, "txtPassword")).Text = "admin";
-                Dialogs.Click(f, "btnOK");
-            }))
-            {
-                Ultility.mainFrm.Show();
-                Application.DoEvents();
-            }
+            StartAsAdmin();
         }
 
         private static object Call(object o, string method, params object[] args)

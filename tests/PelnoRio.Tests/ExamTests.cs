@@ -17,24 +17,6 @@ namespace PelnoRio.Tests
 {
     public class ExamTests : TestDb
     {
-        private static frmHome Start()
-        {
-            frmHome home = Ultility.mainFrm;
-            using (new Dialogs().On<FmLogin>(LogIn))
-            {
-                home.Show();
-                Application.DoEvents();
-            }
-            return home;
-        }
-
-        private static void LogIn(FmLogin f)
-        {
-            ((TextBox)Dialogs.Field(f, "txtUserName")).Text = "admin";
-            ((TextBox)Dialogs.Field(f, "txtPassword")).Text = "admin";
-            Dialogs.Click(f, "btnOK");
-        }
-
         private static T Child<T>(frmHome home) where T : Form
         {
             Application.DoEvents();
@@ -83,7 +65,7 @@ namespace PelnoRio.Tests
         [Fact]
         public void SessionsAreAddedEditedMadeDefaultAndDeletedWithTheirExams()
         {
-            frmHome home = Start();
+            frmHome home = StartAsAdmin();
             home.btnKyThi.PerformClick();
             var f = Child<frmQLKyThi>(home);
             Press(f, "btnAdd");
@@ -138,7 +120,7 @@ namespace PelnoRio.Tests
         [Fact]
         public void ExamsAreAddedEditedDeletedWithTheirDataLockedAndMadeDefault()
         {
-            frmHome home = Start();
+            frmHome home = StartAsAdmin();
             foreach (string mon in new[] { "Toán", "Vật lý" })
                 new BaseBusiness<MonHoc>().Create(new MonHoc { TenMH = mon });
             KyThiLon hk1 = new BaseBusiness<KyThiLon>().Insert(new KyThiLon { TenKT = "Học kỳ I", TMDL = Folder, NgayLap = DateTime.Now });
@@ -209,7 +191,7 @@ namespace PelnoRio.Tests
         [Fact]
         public void TheChosenExamIsTheWorkingOneAndStaysAfterLoggingInAgain()
         {
-            frmHome home = Start();
+            frmHome home = StartAsAdmin();
             var chon = (RadButtonElement)Dialogs.Field(home, "btnChonMonThiMacDinh1");
             using (var d = new Dialogs())
             {
@@ -237,7 +219,7 @@ namespace PelnoRio.Tests
             Assert.Equal("Kỳ thi: HỌC KỲ II - Bài thi Bài 1", Status(home));
 
             var menu = (RadMenuItem)Dialogs.Field(home, "radMenuLoginLogout");
-            using (new Dialogs().On<FmLogin>(LogIn))
+            using (new Dialogs().On<FmLogin>(f => LogIn(f, "admin", "admin")))
                 menu.PerformClick();
             Assert.Equal(chosen.MaKT, Ultility.CurrentKyThiObj.MaKT);
             Assert.Equal("Kỳ thi: HỌC KỲ II - Bài thi Bài 1", Status(home));

@@ -67,21 +67,6 @@ namespace PelnoRio.Tests
             File.WriteAllText(Path.Combine(folder, Path.ChangeExtension(file, ".txt")), marks.Replace(' ', '\n'));
         }
 
-        private static frmHome LogIn()
-        {
-            using (new Dialogs().On<FmLogin>(f =>
-            {
-                ((TextBox)Dialogs.Field(f, "txtUserName")).Text = "admin";
-                ((TextBox)Dialogs.Field(f, "txtPassword")).Text = "admin";
-                Dialogs.Click(f, "btnOK");
-            }))
-            {
-                Ultility.mainFrm.Show();
-                Application.DoEvents();
-            }
-            return Ultility.mainFrm;
-        }
-
         /// <summary>Grades from the main window ("Chấm bài"), renaming the files; returns the messages.</summary>
         private static List<string> Grade(bool moi = true)
         {
@@ -113,7 +98,7 @@ namespace PelnoRio.Tests
         public void ChosenScannerScansTheFeederSheetsAsJpgIntoTheExamFolder()
         {
             Exam();
-            var home = LogIn();
+            var home = StartAsAdmin();
             string feeder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scanner");
             try
             {
@@ -144,7 +129,7 @@ namespace PelnoRio.Tests
         public void RecognitionFillsTheBuffersFromTheSheetAndWritesTheCheckedImage()
         {
             Exam("0012-* 1*- AB*-D");
-            LogIn();
+            StartAsAdmin();
             int[] sbd = new int[6], code = new int[3], answers = Enumerable.Repeat(9, 200).ToArray();
             string sheet = BaiThi + "\\s1.jpg";
             Assert.Equal(1, frmChamThi.NhanDangAnh(0, 1, sheet, 6, 6, "", "", ref sbd, ref code, ref answers));
@@ -162,7 +147,7 @@ namespace PelnoRio.Tests
         public void GradingLogsEverySheetScoresTheCandidatesAndRenamesTheFiles()
         {
             Exam(SixSheets);
-            var home = LogIn();
+            var home = StartAsAdmin();
             using (var d = new Dialogs()
                 .On<frmChamThi>(f => Dialogs.Click(f, "btnChamBai"))
                 .On<frmChamThi>(f => Dialogs.Click(f, "btnDong")))
@@ -195,7 +180,7 @@ namespace PelnoRio.Tests
         {
             Exam(Enumerable.Repeat("000009 101 ACBDA", 51).ToArray());
             Candidates();
-            LogIn();
+            StartAsAdmin();
             Grade();
             Assert.Equal(50, new BaseBusiness<BienBan>().GetAll(o => true).Count());
             Assert.Single(Directory.GetFiles(BaiThi, "s*.jpg"));
@@ -206,7 +191,7 @@ namespace PelnoRio.Tests
         {
             Exam(SixSheets);
             Candidates();
-            var home = LogIn();
+            var home = StartAsAdmin();
             Grade();
             var log = (frmBienBanCham)home.ActiveMdiChild;
             var grid = Field<DataGridView>(log, "gridDanhSach");
@@ -227,7 +212,7 @@ namespace PelnoRio.Tests
             Exam(SixSheets.Concat(new[] { "000006 109 ACBDA" }).ToArray());
             Candidates();
             Candidates("000006");
-            var home = LogIn();
+            var home = StartAsAdmin();
             Grade();
             home.btnXuLyKetQuaCham.PerformClick();
             Application.DoEvents();
@@ -264,7 +249,7 @@ namespace PelnoRio.Tests
         {
             Exam(SixSheets);
             Candidates();
-            var home = LogIn();
+            var home = StartAsAdmin();
             Grade();
             Field<Telerik.WinControls.UI.RadButtonElement>(home, "btnXuLyKetQuaBT").PerformClick();
             Application.DoEvents();

@@ -9,13 +9,6 @@ namespace PelnoRio.Tests
 {
     public class MainWindowTests : TestDb
     {
-        private static void LogIn(FmLogin f, string user, string password)
-        {
-            ((TextBox)Dialogs.Field(f, "txtUserName")).Text = user;
-            ((TextBox)Dialogs.Field(f, "txtPassword")).Text = password;
-            Dialogs.Click(f, "btnOK");
-        }
-
         [Fact]
         public void LoginChecksThePasswordAndLogoutLocksTheRibbon()
         {

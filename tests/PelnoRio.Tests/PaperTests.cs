@@ -20,22 +20,6 @@ namespace PelnoRio.Tests
 {
     public class PaperTests : TestDb
     {
-        private static frmHome Start()
-        {
-            frmHome home = Ultility.mainFrm;
-            using (new Dialogs().On<FmLogin>(f =>
-            {
-                ((System.Windows.Forms.TextBox)Dialogs.Field(f, "txtUserName")).Text = "admin";
-                ((System.Windows.Forms.TextBox)Dialogs.Field(f, "txtPassword")).Text = "admin";
-                Dialogs.Click(f, "btnOK");
-            }))
-            {
-                home.Show();
-                Application.DoEvents();
-            }
-            return home;
-        }
-
         /// <summary>The admin's default session and exam, as LoadKyThiMacDinh picks them at login.</summary>
         private static KyThi Exam(int loaiDe, long soCau, int soDe)
         {
@@ -71,7 +55,7 @@ namespace PelnoRio.Tests
         public void AnswerKeysAreEnteredPerPaperAndAWrongLetterIsRefused()
         {
             KyThi kt = Exam(3, 3, 2);
-            frmHome home = Start();
+            frmHome home = StartAsAdmin();
             home.btnDeThi.PerformClick();
             var f = (frmDeThi)home.ActiveMdiChild;
             Application.DoEvents();
@@ -115,7 +99,7 @@ namespace PelnoRio.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("vi-VN");
             try
             {
-                frmHome home = Start();
+                frmHome home = StartAsAdmin();
                 home.btnDeThi.PerformClick();
                 var f = (frmDeThiTronDe)home.ActiveMdiChild;
                 Application.DoEvents();
@@ -174,7 +158,7 @@ namespace PelnoRio.Tests
             KyThi kt = Exam(1, 3, 2);
             Bank(kt.MaMH, 3);
             Ultility.SaveParams("HeadOffice", "Sở Giáo dục");
-            frmHome home = Start();
+            frmHome home = StartAsAdmin();
             var bank = new BaseBusiness<CauHoi>().GetAll().ToList();
             var ids = bank.Select(c => c.MaCH).ToList();
             new frmDeThiTronDe().SinhDe(bank, ref ids);
@@ -211,7 +195,7 @@ namespace PelnoRio.Tests
         {
             KyThi kt = Exam(3, 5, 1);
             new BaseBusiness<DeThi>().Create(new DeThi { MaKT = kt.MaKT, ValueofMaDT = "123", SoCH = 5 });
-            frmHome home = Start();
+            frmHome home = StartAsAdmin();
             using (var d = new Dialogs().On<frmCauTrucDeThi>(f =>
             {
                 Control<CheckBox>(f, "chbCoPhanTuChon").Checked = true;
@@ -239,7 +223,7 @@ namespace PelnoRio.Tests
             KyThi kt = Exam(3, 5, 2);
             new BaseBusiness<DeThi>().Create(new DeThi { MaKT = kt.MaKT, ValueofMaDT = "111", SoCH = 5 });
             new BaseBusiness<DeThi>().Create(new DeThi { MaKT = kt.MaKT, ValueofMaDT = "222", SoCH = 5 });
-            frmHome home = Start();
+            frmHome home = StartAsAdmin();
             home.btnSuaMaDe.PerformClick();
             var f = (frmSuaMaDe)home.ActiveMdiChild;
             Application.DoEvents();
@@ -262,7 +246,7 @@ namespace PelnoRio.Tests
         {
             KyThi kt = Exam(3, 3, 1);
             new BaseBusiness<DeThi>().Create(new DeThi { MaKT = kt.MaKT, ValueofMaDT = "305", SoCH = 3, DapAn = "B:1,D:1,A:1," });
-            frmHome home = Start();
+            frmHome home = StartAsAdmin();
             Telerik.Reporting.Report sheets = null, check = null;
             Func<Form, Telerik.Reporting.Report> report = f =>
                 ((InstanceReportSource)f.Controls.OfType<Telerik.ReportViewer.WinForms.ReportViewer>().Single().ReportSource).ReportDocument;

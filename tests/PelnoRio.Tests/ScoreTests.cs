@@ -60,18 +60,7 @@ namespace PelnoRio.Tests
                 if (i < 5)
                     new BaseBusiness<BienBan>().Create(new BienBan { MaKTLon = ktl, MaKT = toan, SBD = sbd, MaDT = MaDe[i], FileBT = "bt" + i, MoTa = MoTa[i] });
             }
-            frmHome home = Ultility.mainFrm;
-            using (new Dialogs().On<FmLogin>(f =>
-            {
-                ((TextBox)Dialogs.Field(f, "txtUserName")).Text = "admin";
-                ((TextBox)Dialogs.Field(f, "txtPassword")).Text = "admin";
-                Dialogs.Click(f, "btnOK");
-            }))
-            {
-                home.Show();
-                Application.DoEvents();
-            }
-            return home;
+            return StartAsAdmin();
         }
 
         private static void Press(frmHome home, string button)

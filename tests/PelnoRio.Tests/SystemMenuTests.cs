@@ -28,12 +28,7 @@ namespace PelnoRio.Tests
         /// <summary>Starts the main window (or logs out) and logs in as that user.</summary>
         private static void LogIn(string user, string password)
         {
-            using (new Dialogs().On<FmLogin>(f =>
-            {
-                Type(f, "txtUserName", user);
-                Type(f, "txtPassword", password);
-                Dialogs.Click(f, "btnOK");
-            }))
+            using (new Dialogs().On<FmLogin>(f => LogIn(f, user, password)))
             {
                 if (home.Visible) Menu("radMenuLoginLogout");
                 else { home.Show(); Application.DoEvents(); }

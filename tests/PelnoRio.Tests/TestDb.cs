@@ -34,6 +34,25 @@ namespace PelnoRio.Tests
                 .Invoke(null, new object[] { "FileDialog", "LastFolder", Folder });
         }
 
+        /// <summary>Fills in the login dialog and presses its OK button.</summary>
+        protected static void LogIn(FmLogin f, string user, string password)
+        {
+            ((TextBox)Dialogs.Field(f, "txtUserName")).Text = user;
+            ((TextBox)Dialogs.Field(f, "txtPassword")).Text = password;
+            Dialogs.Click(f, "btnOK");
+        }
+
+        /// <summary>Shows the program's main window, logging in as the seeded admin.</summary>
+        protected static frmHome StartAsAdmin()
+        {
+            using (new Dialogs().On<FmLogin>(f => LogIn(f, "admin", "admin")))
+            {
+                Ultility.mainFrm.Show();
+                Application.DoEvents();
+            }
+            return Ultility.mainFrm;
+        }
+
         public virtual void Dispose()
         {
             if (typeof(Ultility).GetField("_frmHome", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null) != null)
