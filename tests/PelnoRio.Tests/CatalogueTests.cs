@@ -118,7 +118,7 @@ namespace PelnoRio.Tests
             }
             using (new Dialogs().On<frmChonLop>(c =>
             {
-                ((ComboBox)Dialogs.Field(c, "ddlLop")).SelectedValue = maLop;
+                ((ComboBox)Dialogs.Field(c, "ddlDanhMuc")).SelectedValue = maLop;
                 Dialogs.Click(c, "btnChon");
             }))
                 Menu("menuCapNhatHocVien_Click");
@@ -214,7 +214,7 @@ namespace PelnoRio.Tests
         {
             using (new Dialogs().On<frmChonMonHoc>(c =>
             {
-                ((ComboBox)Dialogs.Field(c, "ddlMonHoc")).SelectedValue = maMH;
+                ((ComboBox)Dialogs.Field(c, "ddlDanhMuc")).SelectedValue = maMH;
                 Dialogs.Click(c, "btnChon");
             }))
                 Menu("menuCapNhatCauHoi_Click");
