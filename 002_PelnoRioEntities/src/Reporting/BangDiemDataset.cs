@@ -47,22 +47,18 @@ namespace PelnoRio.Entities.Reporting
             internal BangDiemRow(DataRowBuilder builder) : base(builder) { }
 
             public int STT { get { return (int)this["STT"]; } set { this["STT"] = value; } }
-            public string SBD { get { return Get("SBD"); } set { Set("SBD", value); } }
-            public string HoTen { get { return Get("HoTen"); } set { Set("HoTen", value); } }
-            public string NgaySinh { get { return Get("NgaySinh"); } set { Set("NgaySinh", value); } }
-            public string GioiTinh { get { return Get("GioiTinh"); } set { Set("GioiTinh", value); } }
-            public string NoiSinh { get { return Get("NoiSinh"); } set { Set("NoiSinh", value); } }
-            public string TenNguon { get { return Get("TenNguon"); } set { Set("TenNguon", value); } }
+            public string SBD { get { return this.Field<string>("SBD"); } set { this.SetField("SBD", value); } }
+            public string HoTen { get { return this.Field<string>("HoTen"); } set { this.SetField("HoTen", value); } }
+            public string NgaySinh { get { return this.Field<string>("NgaySinh"); } set { this.SetField("NgaySinh", value); } }
+            public string GioiTinh { get { return this.Field<string>("GioiTinh"); } set { this.SetField("GioiTinh", value); } }
+            public string NoiSinh { get { return this.Field<string>("NoiSinh"); } set { this.SetField("NoiSinh", value); } }
+            public string TenNguon { get { return this.Field<string>("TenNguon"); } set { this.SetField("TenNguon", value); } }
             public long SoPhong { get { return (long)this["SoPhong"]; } set { this["SoPhong"] = value; } }
 
             /// <summary>Score column i (1-based); null when that exam has no score here.</summary>
-            public float? Diem(int i) { return this["D" + i] as float?; }
+            public float? Diem(int i) { return this.Field<float?>("D" + i); }
 
-            public void SetDiem(int i, float? value) { this["D" + i] = (object)value ?? DBNull.Value; }
-
-            private string Get(string column) { return this[column] as string; }
-
-            private void Set(string column, string value) { this[column] = (object)value ?? DBNull.Value; }
+            public void SetDiem(int i, float? value) { this.SetField("D" + i, value); }
         }
 
         public class ConfigurationDataTable : DataTable
@@ -90,20 +86,16 @@ namespace PelnoRio.Entities.Reporting
         {
             internal ConfigurationRow(DataRowBuilder builder) : base(builder) { }
 
-            public string Footer { get { return Get("Footer"); } set { Set("Footer", value); } }
-            public string TenKyThi { get { return Get("TenKyThi"); } set { Set("TenKyThi", value); } }
-            public string Truong { get { return Get("Truong"); } set { Set("Truong", value); } }
-            public string ToChuc { get { return Get("ToChuc"); } set { Set("ToChuc", value); } }
-            public string Header1 { get { return Get("Header1"); } set { Set("Header1", value); } }
+            public string Footer { get { return this.Field<string>("Footer"); } set { this.SetField("Footer", value); } }
+            public string TenKyThi { get { return this.Field<string>("TenKyThi"); } set { this.SetField("TenKyThi", value); } }
+            public string Truong { get { return this.Field<string>("Truong"); } set { this.SetField("Truong", value); } }
+            public string ToChuc { get { return this.Field<string>("ToChuc"); } set { this.SetField("ToChuc", value); } }
+            public string Header1 { get { return this.Field<string>("Header1"); } set { this.SetField("Header1", value); } }
 
             /// <summary>Header of score column i (1-based).</summary>
-            public string Header(int i) { return Get("Header" + i); }
+            public string Header(int i) { return this.Field<string>("Header" + i); }
 
-            public void SetHeader(int i, string value) { Set("Header" + i, value); }
-
-            private string Get(string column) { return this[column] as string; }
-
-            private void Set(string column, string value) { this[column] = (object)value ?? DBNull.Value; }
+            public void SetHeader(int i, string value) { this.SetField("Header" + i, value); }
         }
     }
 }

@@ -41,17 +41,13 @@ namespace PelnoRio.Entities.Reporting
             internal DSThiSinhRow(DataRowBuilder builder) : base(builder) { }
 
             public int SoPhong { get { return (int)this["SoPhong"]; } set { this["SoPhong"] = value; } }
-            public string SBD { get { return Get("SBD"); } set { Set("SBD", value); } }
-            public string HoTen { get { return Get("HoTen"); } set { Set("HoTen", value); } }
-            public string GioiTinh { get { return Get("GioiTinh"); } set { Set("GioiTinh", value); } }
-            public string IdKyThiLon { get { return Get("IdKyThiLon"); } set { Set("IdKyThiLon", value); } }
-            public string Nguon { get { return Get("Nguon"); } set { Set("Nguon", value); } }
-            public string GhiChu { get { return Get("GhiChu"); } set { Set("GhiChu", value); } }
-            public string NgaySinh { get { return Get("NgaySinh"); } set { Set("NgaySinh", value); } }
-
-            private string Get(string column) { return this[column] as string; }
-
-            private void Set(string column, string value) { this[column] = (object)value ?? DBNull.Value; }
+            public string SBD { get { return this.Field<string>("SBD"); } set { this.SetField("SBD", value); } }
+            public string HoTen { get { return this.Field<string>("HoTen"); } set { this.SetField("HoTen", value); } }
+            public string GioiTinh { get { return this.Field<string>("GioiTinh"); } set { this.SetField("GioiTinh", value); } }
+            public string IdKyThiLon { get { return this.Field<string>("IdKyThiLon"); } set { this.SetField("IdKyThiLon", value); } }
+            public string Nguon { get { return this.Field<string>("Nguon"); } set { this.SetField("Nguon", value); } }
+            public string GhiChu { get { return this.Field<string>("GhiChu"); } set { this.SetField("GhiChu", value); } }
+            public string NgaySinh { get { return this.Field<string>("NgaySinh"); } set { this.SetField("NgaySinh", value); } }
         }
 
         public class ConfigurationDataTable : DataTable
@@ -73,9 +69,9 @@ namespace PelnoRio.Entities.Reporting
         {
             internal ConfigurationRow(DataRowBuilder builder) : base(builder) { }
 
-            public string Footer { get { return this["Footer"] as string; } set { this["Footer"] = (object)value ?? DBNull.Value; } }
-            public string TenKyThi { get { return this["TenKyThi"] as string; } set { this["TenKyThi"] = (object)value ?? DBNull.Value; } }
-            public string Truong { get { return this["Truong"] as string; } set { this["Truong"] = (object)value ?? DBNull.Value; } }
+            public string Footer { get { return this.Field<string>("Footer"); } set { this.SetField("Footer", value); } }
+            public string TenKyThi { get { return this.Field<string>("TenKyThi"); } set { this.SetField("TenKyThi", value); } }
+            public string Truong { get { return this.Field<string>("Truong"); } set { this.SetField("Truong", value); } }
         }
     }
 }
