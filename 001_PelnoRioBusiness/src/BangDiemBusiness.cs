@@ -29,7 +29,7 @@ namespace PelnoRio.Business
         public void TruyenDiemTongHop(long maKTLon)
         {
             new BaseBusiness<DiemTongHop>().ExecuteNonQuerry("Delete DiemTongHop where MaKTLon=@MaKTLon", new SqlCeParameter("MaKTLon", maKTLon));
-            List<Diem> diems = new BaseBusiness<Diem>().GetAll(o => o.MaKTLon == maKTLon).ToList();
+            ILookup<long, Diem> diems = new BaseBusiness<Diem>().GetAll(o => o.MaKTLon == maKTLon).ToLookup(o => o.MaTS);
             var rows = new List<DiemTongHop>();
             foreach (ThiSinh ts in new BaseBusiness<ThiSinh>().GetAll(o => o.MaKTLon == maKTLon).ToList())
             {
@@ -39,7 +39,7 @@ namespace PelnoRio.Business
                     NgaySinh = ts.NgaySinh.HasValue ? ts.NgaySinh.Value.ToString("dd/MM/yyyy") : null,
                     GioiTinh = ts.GioiTinh, MaGoc = ts.MaGoc, SoPhong = ts.SoPhong, KieuNguon = ts.KieuNguon, TenNguon = ts.TenNguon
                 };
-                foreach (Diem d in diems.Where(d => d.MaTS == ts.MaTS && d.STT >= 1 && d.STT <= 30))
+                foreach (Diem d in diems[ts.MaTS].Where(d => d.STT >= 1 && d.STT <= 30))
                     typeof(DiemTongHop).GetProperty("D" + d.STT).SetValue(row, d.DiemQD, null);
                 rows.Add(row);
             }
