@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -39,7 +40,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             var dsDiem = new BaseBusiness<Diem>().GetAll(o => o.MaKT == MaKT && (o.TrangThai == 1 || o.TrangThai == 3 || o.TrangThai == 4 || o.TrangThai == 7)).ToList();
             bool vanChamBaiPhamQuy = kyThiLon.CachChamPhanBan == 1;
             progressBar.Maximum = dsDiem.Count;
-            int soBai = 0;
+            var dsTinhLai = new List<Diem>();
             foreach (var diem in dsDiem)
             {
                 progressBar.Increment(1);
@@ -58,10 +59,11 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 diem.DiemTong = diemTong;
                 if (Ultility.CurrentUser != null)
                     diem.NguoiCapNhat = Ultility.CurrentUser.UserID;
-                new BaseBusiness<Diem>().Update(diem);
-                soBai++;
+                dsTinhLai.Add(diem);
             }
-            MessageBox.Show(string.Format("Đã tính lại điểm cho {0} bài thi.", soBai), "Thông báo", MessageBoxButtons.OK);
+            // Saved together, as grading saves its scores.
+            new DiemBusiness().FastUpDate(dsTinhLai);
+            MessageBox.Show(string.Format("Đã tính lại điểm cho {0} bài thi.", dsTinhLai.Count), "Thông báo", MessageBoxButtons.OK);
             DialogResult = DialogResult.OK;
         }
 
