@@ -50,11 +50,13 @@ namespace PelnoRio.GUI.Report
                 bang[d10 >= 8 ? 0 : d10 >= 6.5 ? 1 : d10 >= 5 ? 2 : d10 >= 3.5 ? 3 : 4]++;
             }
             Func<int, string> pt = n => coDiem.Count == 0 ? "0" : (n * 100.0 / coDiem.Count).ToString("0.##");
+            string toChuc = Ultility.GetTenDVChuQuan(), truong = Ultility.GetTenTruong();
+            string tenKyThi = Ultility.CurrentKyThiLonObj == null ? "" : Ultility.CurrentKyThiLonObj.TenKT;
             Func<BieuDoDiem> moi = () => new BieuDoDiem
             {
-                ToChuc = Ultility.GetTenDVChuQuan(),
-                Truong = Ultility.GetTenTruong(),
-                TenKyThi = Ultility.CurrentKyThiLonObj == null ? "" : Ultility.CurrentKyThiLonObj.TenKT,
+                ToChuc = toChuc,
+                Truong = truong,
+                TenKyThi = tenKyThi,
                 TenMonThi = kyThi.TenBaiThi,
                 TongSoThiSinh = diems.Count,
                 TongSoThiSinhCoDiem = coDiem.Count,
