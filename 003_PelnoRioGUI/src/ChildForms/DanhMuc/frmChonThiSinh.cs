@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -20,18 +21,21 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         private DataGridView gridThiSinh;
         private Button btnChon;
         private Button btnHuy;
+        private List<ThiSinh> dsThiSinh;
 
         public frmChonThiSinh()
         {
             InitializeComponent();
+            long maKTLon = Ultility.CurrentKyThiObj.MaKTLon;
+            dsThiSinh = new BaseBusiness<ThiSinh>().GetAll(o => o.MaKTLon == maKTLon).OrderBy(o => o.SBD).ToList();
             ReloadList();
         }
 
+        /// <summary>Shows the candidates read at the start whose number or name holds the search text.</summary>
         private void ReloadList()
         {
-            long maKTLon = Ultility.CurrentKyThiObj.MaKTLon;
             string tim = txtTim.Text.Trim();
-            gridThiSinh.DataSource = new BaseBusiness<ThiSinh>().GetAll(o => o.MaKTLon == maKTLon).OrderBy(o => o.SBD).ToList()
+            gridThiSinh.DataSource = dsThiSinh
                 .Where(o => (o.SBD ?? "").Contains(tim) || (o.HoTen ?? "").Contains(tim)).Select(o => new { o.SBD, o.HoTen }).ToList();
             gridThiSinh.Columns["HoTen"].HeaderText = "Họ tên";
             gridThiSinh.Columns["HoTen"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
