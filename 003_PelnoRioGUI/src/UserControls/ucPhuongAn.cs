@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using PelnoRio.Entities;
+using PelnoRio.GUI.ChildForms.DanhMuc;
 
 namespace PelnoRio.GUI.UserControls
 {
@@ -21,7 +22,6 @@ namespace PelnoRio.GUI.UserControls
         private Panel pnlNoiDung;
         private ExtendedRichTextBox txtLoiDan;
         private bool dangNap;
-        private static readonly RichTextBox rtfDoc = new RichTextBox();
 
         public List<PhuongAn> CurrentList { get; set; }
 
@@ -46,8 +46,7 @@ namespace PelnoRio.GUI.UserControls
         public static string RtfToText(string rtf)
         {
             if (rtf == null || !rtf.StartsWith("{\\rtf")) return rtf;
-            rtfDoc.Rtf = rtf;
-            return rtfDoc.Text.Trim();
+            return frmDeThiTronDe.ConvertToText(rtf).Trim();
         }
 
         private PhuongAn Current
