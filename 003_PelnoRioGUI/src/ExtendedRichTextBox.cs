@@ -57,6 +57,13 @@ namespace PelnoRio.GUI
 
         public Font SelectionFont2 { get; set; }
 
+        /// <summary>Turns a style on or off for the selected text.</summary>
+        public void ToggleSelectionStyle(FontStyle style)
+        {
+            Font f = SelectionFont ?? Font;
+            SelectionFont = new Font(f, f.Style ^ style);
+        }
+
         /// <summary>
         /// The text as RTF. Mono's RichTextBox writes a character above U+007F as \' and its code in
         /// hex of any length (\'1B0 for "ư"), which is not RTF and cannot be told from the hex-like

@@ -30,12 +30,6 @@ namespace RichText
             set { rtbNoiDung.Rtf = value; }
         }
 
-        private void ToggleStyle(FontStyle style)
-        {
-            Font f = rtbNoiDung.SelectionFont ?? rtbNoiDung.Font;
-            rtbNoiDung.SelectionFont = new Font(f, f.Style ^ style);
-        }
-
         private void btnGhiNhan_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.OK;
@@ -54,13 +48,13 @@ namespace RichText
             this.SuspendLayout();
             this.btnBold.Text = "B";
             this.btnBold.Font = new Font(this.Font, FontStyle.Bold);
-            this.btnBold.Click += (s, e) => ToggleStyle(FontStyle.Bold);
+            this.btnBold.Click += (s, e) => rtbNoiDung.ToggleSelectionStyle(FontStyle.Bold);
             this.btnItalic.Text = "I";
             this.btnItalic.Font = new Font(this.Font, FontStyle.Italic);
-            this.btnItalic.Click += (s, e) => ToggleStyle(FontStyle.Italic);
+            this.btnItalic.Click += (s, e) => rtbNoiDung.ToggleSelectionStyle(FontStyle.Italic);
             this.btnUnderline.Text = "U";
             this.btnUnderline.Font = new Font(this.Font, FontStyle.Underline);
-            this.btnUnderline.Click += (s, e) => ToggleStyle(FontStyle.Underline);
+            this.btnUnderline.Click += (s, e) => rtbNoiDung.ToggleSelectionStyle(FontStyle.Underline);
             this.toolStrip.Items.AddRange(new ToolStripItem[] { this.btnBold, this.btnItalic, this.btnUnderline });
             this.rtbNoiDung.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.rtbNoiDung.Location = new Point(8, 30);

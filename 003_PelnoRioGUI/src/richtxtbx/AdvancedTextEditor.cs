@@ -43,8 +43,7 @@ namespace richtxtbx
             var b = new ToolStripButton(text);
             b.Click += (s, e) =>
             {
-                Font f = rtbNoiDung.SelectionFont ?? rtbNoiDung.Font;
-                rtbNoiDung.SelectionFont = new Font(f, f.Style ^ style);
+                rtbNoiDung.ToggleSelectionStyle(style);
                 rtbNoiDung.Focus();
             };
             return b;
