@@ -302,7 +302,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         /// <summary>
         /// Clears the flag on every KyThiLon regardless of user.
         /// </summary>
-        private static void ClearMacDinhKTLon()
+        internal static void ClearMacDinhKTLon()
         {
             IEnumerable<KyThiLon> list = new BaseBusiness<KyThiLon>().GetAll();
             foreach (KyThiLon item in list)

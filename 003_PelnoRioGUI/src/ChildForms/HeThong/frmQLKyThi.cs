@@ -191,12 +191,8 @@ namespace PelnoRio.GUI.ChildForms.HeThong
         {
             long ma = idHienTai();
             if (ma <= 0) return;
+            frmMonThiOld.ClearMacDinhKTLon();
             BaseBusiness<KyThiLon> business = new BaseBusiness<KyThiLon>();
-            foreach (KyThiLon p in business.GetAll(o => o.MacDinh == 1).ToList())
-            {
-                p.MacDinh = 0;
-                new BaseBusiness<KyThiLon>().Update(p);
-            }
             KyThiLon item = business.Read(ma);
             item.MacDinh = 1;
             new BaseBusiness<KyThiLon>().Update(item);
