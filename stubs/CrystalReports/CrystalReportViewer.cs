@@ -1,8 +1,10 @@
 // Stand-in for Crystal Reports' CrystalDecisions.Windows.Forms.CrystalReportViewer: instead of
 // rendering the .rpt layout it shows the report file name as a title and every table of the
 // data set handed to the ReportDocument in a read-only grid.
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 
@@ -33,32 +35,14 @@ namespace CrystalDecisions.Windows.Forms
 
         public void RefreshReport()
         {
-            Controls.Clear();
             var doc = ReportSource as ReportDocument;
             if (doc == null)
-                return;
-            int y = 8;
-            string name = (doc.FileName ?? "").Replace('\\', '/');
-            Add(new Label { Text = name.Substring(name.LastIndexOf('/') + 1), Font = new Font(Font.FontFamily, 14, FontStyle.Bold) }, ref y, 30);
-            foreach (DataTable table in doc.Data.Tables)
             {
-                Add(new Label { Text = table.TableName + " (" + table.Rows.Count + ")", Font = new Font(Font, FontStyle.Bold) }, ref y, 22);
-                var grid = new DataGridView
-                {
-                    ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-                    AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells, DataSource = table
-                };
-                Add(grid, ref y, System.Math.Min(500, grid.ColumnHeadersHeight + table.Rows.Count * grid.RowTemplate.Height + 20));
+                Controls.Clear();
+                return;
             }
-        }
-
-        // Stacks the controls from top to bottom; the viewer scrolls when they do not fit.
-        private void Add(Control c, ref int y, int height)
-        {
-            c.SetBounds(8, y + AutoScrollPosition.Y, ClientSize.Width - 16, height);
-            c.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            Controls.Add(c);
-            y += height + 6;
+            Stubs.ReportView.Show(this, doc.FileName, null,
+                doc.Data.Tables.Cast<DataTable>().Select(t => new KeyValuePair<string, DataTable>(t.TableName, t)));
         }
     }
 }
