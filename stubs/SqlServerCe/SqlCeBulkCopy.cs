@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Data.SqlServerCe;
 using System.Linq;
+using System.Reflection;
 
 namespace ErikEJ.SqlCe
 {
@@ -29,11 +30,18 @@ namespace ErikEJ.SqlCe
                 if (identity) columns.Remove(key);
                 using (var tx = cn.Inner.BeginTransaction())
                 {
+                    Type type = null;
+                    List<PropertyInfo> props = null;
+                    string sql = null;
                     foreach (object item in collection)
                     {
-                        var props = item.GetType().GetProperties().Where(p => columns.Contains(p.Name)).ToList();
-                        string sql = "INSERT INTO [" + DestinationTableName + "] (" + string.Join(",", props.Select(p => "[" + p.Name + "]"))
-                            + ") VALUES (" + string.Join(",", props.Select(p => "@" + p.Name)) + ")";
+                        if (item.GetType() != type)
+                        {
+                            type = item.GetType();
+                            props = type.GetProperties().Where(p => columns.Contains(p.Name)).ToList();
+                            sql = "INSERT INTO [" + DestinationTableName + "] (" + string.Join(",", props.Select(p => "[" + p.Name + "]"))
+                                + ") VALUES (" + string.Join(",", props.Select(p => "@" + p.Name)) + ")";
+                        }
                         using (var c = new SQLiteCommand(sql, cn.Inner, tx))
                         {
                             foreach (var p in props) c.Parameters.AddWithValue("@" + p.Name, p.GetValue(item, null) ?? DBNull.Value);
