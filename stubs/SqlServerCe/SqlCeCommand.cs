@@ -139,8 +139,8 @@ namespace System.Data.SqlServerCe
             set
             {
                 this.value = value;
-                if (dbType == DbType.Object && value != null && value != DBNull.Value)
-                    dbType = value is DateTime ? DbType.DateTime : DbType.Object;
+                if (dbType == DbType.Object && value is DateTime)
+                    dbType = DbType.DateTime;
             }
         }
 
