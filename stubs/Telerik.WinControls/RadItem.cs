@@ -15,14 +15,14 @@ namespace Telerik.WinControls
     {
         string text = "";
         bool enabled = true;
-        Image image;
+        Image image, scaled;   // scaled: the image at the ribbon's 32 x 32, made once
         internal object Owner;   // the RadRibbonBar or RadItem whose collection holds this item
         internal Control View;   // the control showing this item now, if any
 
         public string Name { get; set; }
         public string Text { get { return text; } set { text = value ?? ""; UpdateView(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; UpdateView(); } }
-        public Image Image { get { return image; } set { image = value; UpdateView(); } }
+        public Image Image { get { return image; } set { image = value; scaled = value == null ? null : new Bitmap(value, 32, 32); UpdateView(); } }
 
         public event EventHandler Click;
 
@@ -39,7 +39,13 @@ namespace Telerik.WinControls
 
         internal RadRibbonBar Ribbon
         {
-            get { return Owner as RadRibbonBar ?? (Owner is RadItem ? ((RadItem)Owner).Ribbon : null); }
+            get { return RibbonOf(Owner); }
+        }
+
+        /// <summary>The ribbon that holds owner (a RadRibbonBar or an item), if any.</summary>
+        internal static RadRibbonBar RibbonOf(object owner)
+        {
+            return owner as RadRibbonBar ?? (owner is RadItem ? ((RadItem)owner).Ribbon : null);
         }
 
         internal void UpdateView()
@@ -48,7 +54,7 @@ namespace Telerik.WinControls
             View.Text = text;
             View.Enabled = enabled;
             ButtonBase b = View as ButtonBase;
-            if (b != null) b.Image = image == null ? null : new Bitmap(image, 32, 32);
+            if (b != null) b.Image = scaled;
         }
     }
 
@@ -92,7 +98,7 @@ namespace Telerik.WinControls
 
         void Changed()
         {
-            RadRibbonBar ribbon = owner as RadRibbonBar ?? (owner is RadItem ? ((RadItem)owner).Ribbon : null);
+            RadRibbonBar ribbon = RadItem.RibbonOf(owner);
             if (ribbon != null) ribbon.Rebuild();
         }
     }
