@@ -59,8 +59,8 @@ namespace Microsoft.Office.Interop.Excel
     {
         readonly IXLWorksheet ws;
         internal WorksheetClass(IXLWorksheet ws) { this.ws = ws; }
-        public Range Cells { get { return new RangeClass(ws, 1, 1, RangeClass.MaxR, RangeClass.MaxC, false); } }
-        public Range Columns { get { return new RangeClass(ws, 1, 1, RangeClass.MaxR, RangeClass.MaxC, true); } }
+        public Range Cells { get { return new RangeClass(ws, 1, 1, RangeClass.MaxR, RangeClass.MaxC); } }
+        public Range Columns { get { return new RangeClass(ws, 1, 1, RangeClass.MaxR, RangeClass.MaxC); } }
     }
 
     /// <summary>A rectangle R1..R2 x C1..C2 of a sheet; whole columns when R1..R2 spans every row.</summary>
@@ -69,10 +69,9 @@ namespace Microsoft.Office.Interop.Excel
         internal const int MaxR = 1048576, MaxC = 16384;
         readonly IXLWorksheet ws;
         readonly int r1, c1, r2, c2;
-        readonly bool cols;
-        internal RangeClass(IXLWorksheet ws, int r1, int c1, int r2, int c2, bool cols)
+        internal RangeClass(IXLWorksheet ws, int r1, int c1, int r2, int c2)
         {
-            this.ws = ws; this.r1 = r1; this.c1 = c1; this.r2 = r2; this.c2 = c2; this.cols = cols;
+            this.ws = ws; this.r1 = r1; this.c1 = c1; this.r2 = r2; this.c2 = c2;
         }
 
         public dynamic this[object RowIndex, object ColumnIndex]
@@ -81,17 +80,13 @@ namespace Microsoft.Office.Interop.Excel
             {
                 int n = System.Convert.ToInt32(RowIndex);
                 if (ColumnIndex == null || ColumnIndex is Missing)
-                {
-                    if (cols) return new RangeClass(ws, 1, c1 + n - 1, MaxR, c1 + n - 1, false);
-                    int w = c2 - c1 + 1;
-                    return Cell(r1 + (n - 1) / w, c1 + (n - 1) % w);
-                }
+                    return new RangeClass(ws, 1, c1 + n - 1, MaxR, c1 + n - 1);
                 return Cell(r1 + n - 1, c1 + System.Convert.ToInt32(ColumnIndex) - 1);
             }
             set { ((RangeClass)this[RowIndex, ColumnIndex]).Value2 = (object)value; }
         }
 
-        RangeClass Cell(int r, int c) { return new RangeClass(ws, r, c, r, c, false); }
+        RangeClass Cell(int r, int c) { return new RangeClass(ws, r, c, r, c); }
         bool WholeColumns { get { return r1 == 1 && r2 == MaxR; } }
         IXLStyle First { get { return ws.Cell(r1, c1).Style; } }
 
@@ -104,7 +99,7 @@ namespace Microsoft.Office.Interop.Excel
             else set(ws.Range(r1, c1, r2, c2).Style);
         }
 
-        public Range EntireColumn { get { return new RangeClass(ws, 1, c1, MaxR, c2, false); } }
+        public Range EntireColumn { get { return new RangeClass(ws, 1, c1, MaxR, c2); } }
         public Font Font { get { return new FontClass(this); } }
 
         /// <summary>
