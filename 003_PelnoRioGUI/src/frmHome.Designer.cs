@@ -192,6 +192,7 @@ namespace PelnoRio.GUI
             this.btnImportHocSinh.Image = global::PelnoRio.GUI.Properties.Resources.import_excel;
             this.btnImportHocSinh.Name = "btnImportHocSinh";
             this.btnImportHocSinh.Text = "Nhập học sinh";
+            this.btnImportHocSinh.Click += new System.EventHandler(this.menuCapNhatHocVien_Click);
             // radRibbonBarGroup5
             this.radRibbonBarGroup5.Items.AddRange(new Telerik.WinControls.RadItem[] {
             this.btnCapNhatMonHoc,

@@ -248,7 +248,8 @@ namespace PelnoRio.GUI
                     frmSinhVien.ReloadList(false);
                 }
                 Ultility.ShowChild(this, frmSinhVien);
-
+                // "Nhập học sinh" goes on to the screen's "Nạp từ Excel" for the chosen class.
+                if (sender == btnImportHocSinh) frmSinhVien.btnImportHocSinh_Click(sender, e);
             }
         }
 
@@ -1298,7 +1299,8 @@ namespace PelnoRio.GUI
 
         private void btnTronDe_Click(object sender, EventArgs e)
         {
-            
+            // Papers are shuffled on the paper screen of "Lập đề thi".
+            btnDeThi_Click(sender, e);
         }
 
         private void radMenuHeThong_Click(object sender, EventArgs e)

@@ -103,11 +103,9 @@ namespace PelnoRio.Tests
             Assert.Equal(1, ((DataGridView)Dialogs.Field(f, "gridDanhSach")).Rows.Count);
         }
 
-        [Fact]
-        public void StudentsOfTheChosenClassAreEnteredAndImportedFromExcel()
+        /// <summary>A sheet of one student: Lê Thị Hoa, born 12/05/2008, advanced, card HS003.</summary>
+        private string HocSinhXlsx()
         {
-            new BaseBusiness<Lop>().Insert(new Lop { TenLop = "Lớp 10A1" });
-            long maLop = new BaseBusiness<Lop>().Insert(new Lop { TenLop = "Lớp 10A2" }).MaLop;
             string xlsx = Path.Combine(Folder, "hocsinh.xlsx");
             using (var wb = new XLWorkbook())
             {
@@ -116,11 +114,22 @@ namespace PelnoRio.Tests
                 ws.Cell(2, 1).Value = "Lê Thị Hoa"; ws.Cell(2, 2).Value = new DateTime(2008, 5, 12); ws.Cell(2, 3).Value = "nc"; ws.Cell(2, 4).Value = "HS003";
                 wb.SaveAs(xlsx);
             }
-            using (new Dialogs().On<frmChonLop>(c =>
-            {
-                ((ComboBox)Dialogs.Field(c, "ddlDanhMuc")).SelectedValue = maLop;
-                Dialogs.Click(c, "btnChon");
-            }))
+            return xlsx;
+        }
+
+        private static void ChonLop(frmChonLop c, long maLop)
+        {
+            ((ComboBox)Dialogs.Field(c, "ddlDanhMuc")).SelectedValue = maLop;
+            Dialogs.Click(c, "btnChon");
+        }
+
+        [Fact]
+        public void StudentsOfTheChosenClassAreEnteredAndImportedFromExcel()
+        {
+            new BaseBusiness<Lop>().Insert(new Lop { TenLop = "Lớp 10A1" });
+            long maLop = new BaseBusiness<Lop>().Insert(new Lop { TenLop = "Lớp 10A2" }).MaLop;
+            string xlsx = HocSinhXlsx();
+            using (new Dialogs().On<frmChonLop>(c => ChonLop(c, maLop)))
                 Menu("menuCapNhatHocVien_Click");
             frmSinhVien f = Child<frmSinhVien>();
             using (var d = new Dialogs().File(xlsx).On<frmPreviewExcelFile>(p => Dialogs.Click(p, "btnChon")))
@@ -145,6 +154,20 @@ namespace PelnoRio.Tests
             Assert.Equal(1, list[2].NANGCAO);
             Assert.Equal("DANH SÁCH HỌC SINH - LỚP 10A2", ((Label)Dialogs.Field(f, "lblHeader")).Text);
             Assert.Equal(3, ((DataGridView)Dialogs.Field(f, "gridDanhSach")).Rows.Count);
+        }
+
+        [Fact]
+        public void RibbonStudentImportLoadsTheSheetIntoTheChosenClass()
+        {
+            new BaseBusiness<Lop>().Insert(new Lop { TenLop = "Lớp 10A1" });
+            long maLop = new BaseBusiness<Lop>().Insert(new Lop { TenLop = "Lớp 10A2" }).MaLop;
+            using (var d = new Dialogs().On<frmChonLop>(c => ChonLop(c, maLop)).File(HocSinhXlsx()).On<frmPreviewExcelFile>(p => Dialogs.Click(p, "btnChon")))
+            {
+                ((Telerik.WinControls.UI.RadButtonElement)Dialogs.Field(Ultility.mainFrm, "btnImportHocSinh")).PerformClick();
+                Assert.Equal(new[] { "Đã nạp 1 học sinh từ file excel." }, d.Messages);
+            }
+            Assert.Equal(new[] { "Lê Thị Hoa" }, new BaseBusiness<SinhVien>().GetAll(o => o.MaLop == maLop).Select(o => o.HoTen));
+            Assert.Equal(1, ((DataGridView)Dialogs.Field(Child<frmSinhVien>(), "gridDanhSach")).Rows.Count);
         }
 
         [Fact]

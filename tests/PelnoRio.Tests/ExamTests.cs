@@ -106,7 +106,7 @@ namespace PelnoRio.Tests
             Assert.Equal(1, Get<DataGridView>(f, "gridDanhSach").Rows.Count);
         }
 
-        private static void AddExam(frmMonThi f, string name, long maKTLon, long maMH, int loaiDe)
+        internal static void AddExam(frmMonThi f, string name, long maKTLon, long maMH, int loaiDe)
         {
             Press(f, "btnAdd");
             Get<TextBox>(f, "txtTenBaiThi").Text = name;

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using PelnoRio.Business;
 using PelnoRio.Entities;
+using PelnoRio.Entities.Reporting;
 using PelnoRio.GUI;
 using PelnoRio.GUI.ChildForms;
 using PelnoRio.GUI.ChildForms.DanhMuc;
@@ -173,6 +174,56 @@ namespace PelnoRio.Tests
             Assert.Equal(new[] { "Quý vị chưa được cấp quyền sử dụng. Hệ thống chỉ chấm 50 bài thi đầu tiên." }, Grade(false));
             Assert.Equal(new[] { 1L, 1, 1, 1, 1, 1, 2 }, new BaseBusiness<BienBan>().GetAll(o => true).OrderBy(o => o.MaBB).Select(o => o.LanCham));
             Assert.EndsWith("000005:102/6/10/1", Scores());
+        }
+
+        [Fact]
+        public void StatisticsOfTheWorkingExamOpenRightAfterGrading()
+        {
+            Exam(SixSheets);
+            Candidates();
+            var home = StartAsAdmin();
+            Grade();
+            BieuDoDiem tyLe = null;
+            List<BieuDoDiem> bieuDo = null;
+            using (var d = new Dialogs().On<frmTyLeKhaGioi>(f => { tyLe = f.DuLieu; f.Close(); }).On<frmBieuDoDiem>(f => { bieuDo = f.DuLieu; f.Close(); }))
+            {
+                home.btnTyLeKhaGioi.PerformClick();
+                home.btnBieuDoDiem.PerformClick();
+                Field<Telerik.WinControls.UI.RadButtonElement>(home, "btnThongKeTyLeABCD").PerformClick();
+                Assert.Equal(new[] { "Môn thi [Toán giữa kỳ] không có dữ liệu đề thi hoán vị đê phân tích" }, d.Messages);
+            }
+            Assert.Equal("5 4", tyLe.TongSoThiSinh + " " + tyLe.TongSoThiSinhCoDiem);
+            Assert.Equal(new[] { 5f, 6.75f, 8, 10 }, bieuDo.Select(o => o.Diem));
+        }
+
+        [Fact]
+        public void TwoExamsAddedToOneSessionAreScoredInTheirOwnColumns()
+        {
+            var home = StartAsAdmin();
+            long ktl = new BaseBusiness<KyThiLon>().Insert(new KyThiLon { TenKT = "Học kỳ 1", TMDL = Folder, NgayLap = DateTime.Now }).MaKTLon;
+            Candidates("000001");
+            string[] sheets = { "000001 101 ACBDA", "000001 101 ACB-C" };
+            foreach (string sheet in sheets)
+                new BaseBusiness<MonHoc>().Insert(new MonHoc { TenMH = sheet });
+            home.btnMonThi.PerformClick();
+            Application.DoEvents();
+            var monThi = home.MdiChildren.OfType<frmMonThi>().Single();
+            foreach (string sheet in sheets)
+            {
+                ExamTests.AddExam(monThi, sheet, ktl, new BaseBusiness<MonHoc>().Read(o => o.TenMH == sheet).MaMH, 3);
+                new BaseBusiness<DeThi>().Insert(new DeThi { MaKT = Ultility.CurrentKyThiObj.MaKT, ValueofMaDT = "101", DapAn = "A:1,C:1,B:2,D:0.5,A:0.5," });
+                Sheet(Ultility.CurrentKyThiObj.ThuMucDL.Replace('\\', '/'), "s.jpg", sheet);
+                Grade();
+            }
+            Assert.Equal(new[] { 1, 2 }, new BaseBusiness<KyThi>().GetAll(o => true).OrderBy(o => o.MaKT).Select(o => (int)o.STT));
+            home.btnViewBangDiem.PerformClick();
+            var grid = Field<DataGridView>(home.ActiveMdiChild, "gridBangDiem");
+            Assert.Equal(new object[] { 10f, 8f }, new[] { 8, 9 }.Select(i => grid.Rows[0].Cells[i].Value));
+            frmBangDiemLop printed = null;
+            using (new Dialogs().On<frmBangDiemLop>(f => { printed = f; f.Close(); }))
+                home.btnInBangDiem.PerformClick();
+            var row = printed.BangDiemData.BangDiem.Rows.Cast<BangDiemDataset.BangDiemRow>().Single();
+            Assert.Equal(new float?[] { 10, 8 }, new[] { row.Diem(1), row.Diem(2) });
         }
 
         [Fact]

@@ -52,6 +52,21 @@ namespace PelnoRio.Tests
         }
 
         [Fact]
+        public void ShuffleOpensTheWorkingExamsPaperScreen()
+        {
+            frmHome home = StartAsAdmin();
+            using (var d = new Dialogs())
+            {
+                home.btnTronDe.PerformClick();
+                Assert.Equal(new[] { "Quý vị chưa có bài thi nào được tạo." }, d.Messages);
+            }
+            Exam(1, 4, 2);
+            Ultility.LoadKyThiMacDinh();
+            home.btnTronDe.PerformClick();
+            Assert.IsType<frmDeThiTronDe>(home.ActiveMdiChild);
+        }
+
+        [Fact]
         public void AnswerKeysAreEnteredPerPaperAndAWrongLetterIsRefused()
         {
             KyThi kt = Exam(3, 3, 2);

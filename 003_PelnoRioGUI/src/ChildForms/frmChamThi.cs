@@ -173,8 +173,9 @@ namespace PelnoRio.GUI.ChildForms
                 var dsDiem = new BaseBusiness<Diem>().GetAll(o => o.MaKT == _KyThiCurrentObj.MaKT).ToList();
 
                 var kyThi = new BaseBusiness<KyThi>().Read(maKTHienTai);
-                // Set before any image is processed, so it stays set even if the run stops early.
-                kyThi.DaChamDiem = true;
+                // Set before any image is processed, so it stays set even if the run stops early;
+                // also on the working exam, which the statistics buttons check.
+                kyThi.DaChamDiem = _KyThiCurrentObj.DaChamDiem = true;
                 new BaseBusiness<KyThi>().Update(kyThi);
                 var bw = sender as BackgroundWorker;
                 int count = 1;

@@ -172,21 +172,9 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         {
             // Set trạng thái, khởi tạo và focus vào control đầu tiên
             SetTrangThai(EnumTrangThaiForm.TrangThaiThem);
-            byte sttMax = 0;
-            // SetTrangThai above sets ddlKyThi.SelectedIndex to -1 unless the lock override
-            // applied. In that case this block is skipped and STT starts at 1.
-            if (ddlKyThi.SelectedIndex > 0)
-            {
-                // Any is checked first because Max over an empty sequence of byte throws. STT is a
-                // byte, so when the highest STT is 255 the text becomes "256" and Convert.ToByte
-                // on save overflows.
-                if (new BaseBusiness<KyThi >().Any(o=>o.MaKTLon==Convert.ToInt64(ddlKyThi.SelectedValue)))
-                {
-                     sttMax = new BaseBusiness<KyThi>().GetAll(o => o.MaKTLon == Convert.ToInt32(ddlKyThi.SelectedValue))
-                                                       .Max(o => o.STT);
-                }
-            }
-            txtSoTT.Text = (sttMax + 1).ToString();
+            // The session is chosen after this (SetTrangThai empties ddlKyThi), so the save gives
+            // an exam of a session the next STT of that session.
+            txtSoTT.Text = "1";
             // These defaults must come after SetTrangThai, which blanks the same text boxes: 60
             // minutes, 4 versions, 48 questions, a scale of 10 and rounding 0.5.
             txtThoiGianThi.Text = "60";
@@ -478,6 +466,12 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                         // SetMacDinhKTLon then clears every big exam's flag and sets none.
                         long maKTLon = Convert.ToInt64(ddlKyThi.SelectedValue);
                         monthi.MaKTLon = maKTLon;
+                        // Any is checked first because Max over an empty sequence of byte throws. STT is a
+                        // byte, so after an STT of 255 Convert.ToByte overflows.
+                        if (new BaseBusiness<KyThi>().Any(o => o.MaKTLon == maKTLon))
+                        {
+                            monthi.STT = Convert.ToByte(new BaseBusiness<KyThi>().GetAll(o => o.MaKTLon == maKTLon).Max(o => o.STT) + 1);
+                        }
                         SetMacDinhKTLon(maKTLon);
                     }
                     new BaseBusiness<KyThi>().Create(monthi);

@@ -146,7 +146,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         /// Nạp từ Excel: frmImportHocVien asks for the file and the sheet (name, birth date, level,
         /// card number) and reads its rows; they are added to the class.
         /// </summary>
-        private void btnImportHocSinh_Click(object sender, EventArgs e)
+        internal void btnImportHocSinh_Click(object sender, EventArgs e)
         {
             frmImportHocVien frm = new frmImportHocVien { MaLop = Ultility.CurrentLopId };
             frm.ShowDialog();
