@@ -24,12 +24,16 @@ namespace PelnoRio.Business
         /// <returns></returns>
         public string ImportAll()
         {
-            // Each type is imported on its own. Their returned messages are not checked, so this
-            // returns the success text whatever they report.
-            Import<CauHoi>(true);
-            Import<CauHoiNho>(true);
-            Import<ChuDe>(true);
-            Import<MonHoc>(true);
+            // Each type is imported on its own. The first error message returned stops the import
+            // and is returned to the caller.
+            string result = Import<CauHoi>(true);
+            if (result.StartsWith("Lỗi:")) return result;
+            result = Import<CauHoiNho>(true);
+            if (result.StartsWith("Lỗi:")) return result;
+            result = Import<ChuDe>(true);
+            if (result.StartsWith("Lỗi:")) return result;
+            result = Import<MonHoc>(true);
+            if (result.StartsWith("Lỗi:")) return result;
             return "Thành công";
 
         }
@@ -66,8 +70,12 @@ namespace PelnoRio.Business
                 return String.Format("Thành công: {0} bản ghi được import.",reangCount);
 
             } catch(Exception ex) {
-                // On any exception, the rows read before deletion are created again. The error
-                // text is returned instead of thrown.
+                // On any exception, the rows now present are deleted and the rows read before
+                // deletion are created again. The error text is returned instead of thrown.
+                foreach (var c in business.GetAll())
+                {
+                    business.Delete(c);
+                }
                 foreach (var c in reangCurrent)
                 {
                     business.Create(c);
