@@ -46,7 +46,7 @@ namespace PelnoRio.Entities.ListManaging
         {
             get
             {
-                return this.Value.MaTS;
+                return this.Value.MaKTLon;
             }
         }
 
