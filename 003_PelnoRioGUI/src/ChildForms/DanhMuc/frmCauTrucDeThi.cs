@@ -20,7 +20,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         {
             // Takes the exam paper with the most questions for the current exam. If there are no
             // papers, soCauHoiTrenDeThi stays 0.
-            var obj = new BaseBusiness<DeThi>()
+            var obj = Ultility.CurrentKyThiObj == null ? null : new BaseBusiness<DeThi>()
                        .GetAll(o => o.MaKT == Ultility.CurrentKyThiObj.MaKT)
                        .OrderByDescending(i => i.SoCH).FirstOrDefault();
 
