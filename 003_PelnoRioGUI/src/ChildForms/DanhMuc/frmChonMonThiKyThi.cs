@@ -67,8 +67,8 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
 
         private void btnGhiNhan_Click(object sender, EventArgs e)
         {
-            // This stops only when both lists are empty. A session alone is accepted.
-            if ( ddlKyThi.SelectedValue == null && ddlMonThi.SelectedValue == null )
+            // This stops when no session is chosen. A session alone is accepted.
+            if ( ddlKyThi.SelectedValue == null )
             {
                 MessageBox.Show("Quý vị phải chọn một kỳ thi và một bài thi.", "Thông báo", MessageBoxButtons.OK);
                 return;
@@ -145,7 +145,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             ddlMonThi.SelectedIndex = -1;
             long kythiid;
             long.TryParse(ddlKyThi.SelectedValue.ToString(), out kythiid);
-            var kythis = new BaseBusiness<KyThi>().GetAll(o => o.MaKTLon == kythiid).ToList();
+            var kythis = new BaseBusiness<KyThi>().GetAll(o => o.MaKTLon == kythiid && o.MaMH > 0).ToList();
             var source = (from p in kythis
                           select new {MaKT = p.MaKT, TenMH = GetMonHoc(p.MaMH).TenMH }).ToList();
             ddlMonThi.DataSource = source;
