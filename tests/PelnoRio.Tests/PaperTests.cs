@@ -102,6 +102,29 @@ namespace PelnoRio.Tests
             Assert.Equal("A:1,B:0.5,C: ,", new BaseBusiness<DeThi>().Read(o => o.MaDT == first).DapAn);
             Assert.False(new BaseBusiness<DeThi>().Any(o => o.MaDT == second));
             Assert.Equal(1, new BaseBusiness<KyThi>().Read(kt.MaKT).SoDe);
+
+            // Fewer questions: No keeps the count and the key; Yes cuts the key after its first answer.
+            Action<string, string> enter = (box, text) =>
+            {
+                Control<System.Windows.Forms.TextBox>(f, box).Text = text;
+                typeof(frmDeThi).GetMethod(box + "_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Enter) });
+            };
+            using (new Dialogs().Answer(DialogResult.No).Answer(DialogResult.Yes))
+            {
+                enter("txtSoCauHoi", "1");
+                Assert.Equal(3, new BaseBusiness<KyThi>().Read(kt.MaKT).SoCau);
+                enter("txtSoCauHoi", "1");
+            }
+            Assert.Equal("A:1,", new BaseBusiness<DeThi>().Read(o => o.MaDT == first).DapAn);
+            // A paper already graded stays when the number of papers is lowered.
+            new BaseBusiness<Diem>().Create(new Diem { MaKT = kt.MaKT, MaDT = papers[0].ValueofMaDT });
+            using (var d = new Dialogs().Answer(DialogResult.Yes))
+            {
+                enter("txtSoDeThi", "0");
+                Assert.Equal("Không thể xóa đề thi này vì nó đã được sử dụng để chấm thi.", d.Messages.Last());
+            }
+            Assert.True(new BaseBusiness<DeThi>().Any(o => o.MaDT == first));
+            Assert.Equal(1, new BaseBusiness<KyThi>().Read(kt.MaKT).SoDe);
         }
 
         [Fact]

@@ -259,18 +259,22 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             {
                 case 1: //btnThemCauHoi, hoặc btnSoCauHoi
                     int soCauDat = newSoCau;
-                    thayDoiSoCauHoiInDethi(soCauDat - kyThi.SoCau, kyThi.MaKT);
-                    kyThi.SoCau = soCauDat;
-                    new BaseBusiness<KyThi>().Update(kyThi);
+                    if (thayDoiSoCauHoiInDethi(soCauDat - kyThi.SoCau, kyThi.MaKT))
+                    {
+                        kyThi.SoCau = soCauDat;
+                        new BaseBusiness<KyThi>().Update(kyThi);
+                    }
                     break;
                 case 2: //btnXoaCauHoi
                     // Nothing is removed when the exam has no questions left.
                     if (kyThi.SoCau > 0)
                         if (MessageBox.Show("Quí vị thực sự muốn xóa câu hỏi?\nCâu hỏi cuối cùng sẽ bị xóa trên tất cả các đề của bài thi.", "Cảnh báo", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
-                            thayDoiSoCauHoiInDethi(-1, kyThi.MaKT);
-                            kyThi.SoCau = kyThi.SoCau - 1;
-                            new BaseBusiness<KyThi>().Update(kyThi);
+                            if (thayDoiSoCauHoiInDethi(-1, kyThi.MaKT))
+                            {
+                                kyThi.SoCau = kyThi.SoCau - 1;
+                                new BaseBusiness<KyThi>().Update(kyThi);
+                            }
                         }
                     break;
                 default:
@@ -305,11 +309,14 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                     List<DeThi> lstDethi = new BaseBusiness<DeThi>().GetAll(o => o.MaKT == maKThi).ToList();
                     foreach (DeThi item in lstDethi)
                     {
-                        // Cuts 4 characters per removed question, which is the width of a blank "
-                        // : ," slot. With 5 questions (20 characters) and soThayDoi = -2, the
-                        // first 12 characters are kept. This relies on every trailing slot being
-                        // exactly four characters long.
-                        item.DapAn = item.DapAn.Substring(0, (int)(item.DapAn.Length + 4*soThayDoi));
+                        // Keeps every slot up to and including the comma that ends the last
+                        // remaining question. With 5 questions and soThayDoi = -2, everything
+                        // after the third comma is removed, whatever the width of each slot.
+                        int soCauGiuLai = item.DapAn.Count(c => c == ',') + (int)soThayDoi;
+                        int viTriCat = 0;
+                        for (int k = 0; k < soCauGiuLai; k++)
+                            viTriCat = item.DapAn.IndexOf(',', viTriCat) + 1;
+                        item.DapAn = item.DapAn.Substring(0, viTriCat);
                         new BaseBusiness<DeThi>().Update(item);
                     }
                 }
@@ -373,8 +380,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                         if (MessageBox.Show("Quí vị thực sự muốn thực hiện thao tác này?", "Cảnh báo", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
                             int soDeCanXoa = Ultility.CurrentKyThiObj.SoDe - soDeDat;
-                            xoaDeThi(soDeCanXoa, Ultility.CurrentKyThiObj);
-                            Ultility.CurrentKyThiObj.SoDe = soDeDat;
+                            Ultility.CurrentKyThiObj.SoDe = soDeDat + xoaDeThi(soDeCanXoa, Ultility.CurrentKyThiObj);
                             new BaseBusiness<KyThi>().Update(Ultility.CurrentKyThiObj);
                         }
                     }
@@ -410,18 +416,27 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             new BaseBusiness<DeThi>().Update(dethi);
         }
         /// <summary>
-        /// Removes the soDeXoa versions with the highest MaDT first, i.e. the most recently
-        /// created. soDeXoa must not exceed the number of versions.
+        /// Removes up to soDeXoa versions with the highest MaDT first, i.e. the most recently
+        /// created, stopping at the first one already used for marking, and returns how many of
+        /// them were kept. soDeXoa must not exceed the number of versions.
         /// </summary>
-        public static void xoaDeThi(int soDeXoa, KyThi kyThi)
+        public static int xoaDeThi(int soDeXoa, KyThi kyThi)
         {
             List<DeThi> lstDeThi = new BaseBusiness<DeThi>().GetAll(o => o.MaKT == kyThi.MaKT).OrderByDescending(o => o.MaDT).ToList();
             if (lstDeThi.Count > 0)
                 for (int i = 0; i < soDeXoa; i++)
                 {
                     long del = lstDeThi[i].MaDT;
+                    string maIn = lstDeThi[i].ValueofMaDT;
+                    if (new BaseBusiness<BienBan>().Any(o => o.MaKT == kyThi.MaKT && o.MaDT == maIn) || new BaseBusiness<Diem>().Any(o => o.MaKT == kyThi.MaKT && o.MaDT == maIn))
+                    {
+                        MessageBox.Show("Không thể xóa đề thi này vì nó đã được sử dụng để chấm thi.", "Thông báo", MessageBoxButtons.OK);
+                        return soDeXoa - i;
+                    }
                     new BaseBusiness<DeThi>().Delete(o => o.MaDT == del);
+                    new BaseBusiness<ChiTietDT>().Delete(o => o.MaDT == del);
                 }
+            return 0;
         }
         // Converts number to three digits string
         private static string convertToString(long maDT)
@@ -529,13 +544,15 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         // lap de thi
         private void btnThemDe_Click(object sender, EventArgs e)
         {
-            int newsode = Convert.ToInt32(txtSoDeThi.Text);
+            int newsode;
+            int.TryParse(txtSoDeThi.Text, out newsode);
             thayDoiSoDeThi(2, newsode);
         }
         // Xoa de thi
         private void btnXoaDe_Click(object sender, EventArgs e)
         {
-            int newsode = Convert.ToInt32(txtSoDeThi.Text);
+            int newsode;
+            int.TryParse(txtSoDeThi.Text, out newsode);
             thayDoiSoDeThi(1, newsode);
         }
         // Kich hoat trang thai edit phuong an
@@ -666,13 +683,15 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         // Thêm câu hỏi
         private void btnThemCauHoi_Click(object sender, EventArgs e)
         {
-            int newSoCau = Convert.ToInt32(txtSoCauHoi.Text);
+            int newSoCau;
+            int.TryParse(txtSoCauHoi.Text, out newSoCau);
             thayDoiSoCauHoi(3, Ultility.CurrentKyThiObj, newSoCau);
         }
         // Xóa câu hỏi
         private void btnXoaCauHoi_Click(object sender, EventArgs e)
         {
-            int newSoCau = Convert.ToInt32(txtSoCauHoi.Text);
+            int newSoCau;
+            int.TryParse(txtSoCauHoi.Text, out newSoCau);
             thayDoiSoCauHoi(2, Ultility.CurrentKyThiObj, newSoCau);
         }
         // Nhập đáp án từ file text
@@ -810,8 +829,8 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         {
             // The question count is applied before the version count. thayDoiSoDeThi then reloads
             // both grids.
-            int newsodethi = Convert.ToInt32(txtSoDeThi.Text);
-            int newSoCau = Convert.ToInt32(txtSoCauHoi.Text);
+            int newsodethi, newSoCau;
+            if (!int.TryParse(txtSoDeThi.Text, out newsodethi) || !int.TryParse(txtSoCauHoi.Text, out newSoCau)) return;
             thayDoiSoCauHoi(1, Ultility.CurrentKyThiObj, newSoCau);
             thayDoiSoDeThi(3, newsodethi);
         }
@@ -855,7 +874,8 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         {
             if (e.KeyCode == Keys.Enter)
             {
-                int newSoDeThi = Convert.ToInt32(txtSoDeThi.Text);
+                int newSoDeThi;
+                if (!int.TryParse(txtSoDeThi.Text, out newSoDeThi)) return;
                 thayDoiSoDeThi(3, newSoDeThi);
             }
         }
@@ -864,7 +884,8 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         {
             if (e.KeyCode == Keys.Enter)
             {
-                int newSoCau = Convert.ToInt32(txtSoCauHoi.Text);
+                int newSoCau;
+                if (!int.TryParse(txtSoCauHoi.Text, out newSoCau)) return;
                 thayDoiSoCauHoi(1, Ultility.CurrentKyThiObj, newSoCau);
             }
         }
@@ -910,11 +931,11 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                                     (dataSet.Tables[0].Rows[i - 1][j - 1].ToString() == "D") ||
                                     (dataSet.Tables[0].Rows[i - 1][j - 1].ToString() == "d"))
                                 {
-                                    gridPhuongAn.Rows[0].Cells[j].Value = gridPhuongAn.Rows[0].Cells[j].Value.ToString().ToUpper();
+                                    gridPhuongAn.Rows[0].Cells[j].Value = dataSet.Tables[0].Rows[i - 1][j - 1].ToString().ToUpper();
                                 }
                                 else
                                 {
-                                    gridPhuongAn.Rows[1].Cells[j].Value = gridPhuongAn.Rows[1].Cells[j].Value.ToString();
+                                    gridPhuongAn.Rows[1].Cells[j].Value = dataSet.Tables[0].Rows[i - 1][j - 1].ToString();
                                 }
                             }
                             MessageBox.Show("Nhập được " + (i + 1).ToString() + " phương án.", "Thông báo", MessageBoxButtons.OK);
