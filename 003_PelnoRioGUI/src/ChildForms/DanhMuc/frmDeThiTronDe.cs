@@ -1323,7 +1323,8 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 {
                     CauHoi cauhoi = returnCauHoi(dsCHCoTheChon, item);
 
-                    listCauHoi_Goc.Add(cauhoi);
+                    if (cauhoi != null)
+                        listCauHoi_Goc.Add(cauhoi);
                 }
                 for (int i = 0; i < Ultility.CurrentKyThiObj.SoDe; i++)
                 {
@@ -1364,6 +1365,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                     if (tongsocauhoi < Ultility.CurrentKyThiObj.SoCau)
                     {
                         MessageBox.Show("Không thể sinh đề gốc vì tổng số câu hỏi là " + tongsocauhoi.ToString() + " nhỏ hơn số câu hỏi của kỳ thi là " + Ultility.CurrentKyThiObj.SoCau.ToString());
+                        return;
                     }
                     dsIDCH = sinhDeGoc(dsCHCoTheChon, ref listCauHoi_Goc);
 
