@@ -160,13 +160,12 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             try
             {
                 if (!ValidateBeforInsertAndUpdate()) return;
-                // Default flags are cleared before either branch: every test of the current user
-                // and every session. The record saved below is then the only one set as default.
-                // An early return further down leaves these flags cleared.
-                ClearMacDinh();
-                ClearMacDinhKTLon();
+                // Default flags are cleared before each branch saves: every test of the current
+                // user and every session. The record saved below is then the only one set as default.
                 if (trangThaiHienTai == EnumTrangThaiForm.EDITING)
                 {
+                    ClearMacDinh();
+                    ClearMacDinhKTLon();
                     //thêm môn thi 
                     KyThi kyThi = new KyThi();
                     kyThi.CoHVCD = chbChiHoanViTrongChuDe.Checked ? 1 : 0;
@@ -247,6 +246,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                     {
                         KyThi kyThi = new BaseBusiness<KyThi>().Read(idTmp);
                         int newsoDe = Convert.ToInt32(txtSoDeThi.Text);
+                        bool thayDoiCachLap = false;
                         // Changing the building method needs confirmation before the purge.
                         // Answering No returns before any field is written, so the stored record
                         // stays as it was read.
@@ -255,14 +255,13 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                             if (MessageBox.Show("Quí vị thực sự muốn thay đổi cách lập đề, dữ liệu liên quan tới cách lập truớc " +
                                     "sẽ bị xóa hoàn toàn?", "Cảnh báo", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                             {
-                                thayDoiLoaiDe(idTmp);
+                                thayDoiCachLap = true;
                             }
                             else
                                 return;
                         }
 
-                        // This check runs after the purge above. Declining here still stops the
-                        // save, but a purge that already ran stays done.
+                        // Declining here stops the save before the purge.
                         if (newsoDe < kyThi.SoDe && MessageBox.Show("Quí vị thực sự muốn thay đổi số đề thi, những đề thi cuối sẽ bị xóa?", "Cảnh báo", MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
                         {
                             return;
@@ -294,6 +293,8 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                         // SoCau, SoDe and Update are written.
                         if (!frmDeThi.thayDoiSoCauHoiInDethi(newsoCauHoi - kyThi.SoCau, kyThi.MaKT))
                             return;
+                        if (thayDoiCachLap)
+                            thayDoiLoaiDe(idTmp);
 
                         kyThi.SoCau = newsoCauHoi;                 
                         // Each missing version is added one call at a time: going from 4 to 6
@@ -311,10 +312,11 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                         else
                         {
                             int delete = kyThi.SoDe - newsoDe;
-                            frmDeThi.xoaDeThi(delete, kyThi);
-                            kyThi.SoDe = newsoDe;
+                            kyThi.SoDe = newsoDe + frmDeThi.xoaDeThi(delete, kyThi);
                         }
                         
+                        ClearMacDinh();
+                        ClearMacDinhKTLon();
                         new BaseBusiness<KyThi>().Update(kyThi);
                         SetMacDinhKTLon(kyThi.MaKTLon);
                         // Set before closing so the state no longer reads UPDATE.
@@ -466,6 +468,11 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             if (ddlMonThi.SelectedIndex.ToString() == "-1")
             {
                 MessageBox.Show("Mời quý vị chọn \"Môn học\".", "Thông báo", System.Windows.Forms.MessageBoxButtons.OK);
+                return false;
+            }
+            if (trangThaiHienTai == EnumTrangThaiForm.EDITING && !chbLaBTDocLap.Checked && ddlKyThi.SelectedIndex == -1)
+            {
+                MessageBox.Show("Mời quý vị chọn \"Kỳ thi\".", "Thông báo", System.Windows.Forms.MessageBoxButtons.OK);
                 return false;
             }
 
@@ -664,9 +671,10 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 chbXuLyTrenMauPhieu.Enabled = true;
                 txtTenBaiThi.Enabled = true;
                 txtTenBaiThi.Text = "";
-                // trangThaiHienTai is already EDITING here, so unchecking fires
-                // chbLaBTDocLap_CheckedChanged, which enables the session list.
+                // trangThaiHienTai is already EDITING here. Unchecking fires
+                // chbLaBTDocLap_CheckedChanged only on a change, so the session list is enabled here too.
                 chbLaBTDocLap.CheckState = System.Windows.Forms.CheckState.Unchecked;
+                ddlKyThi.Enabled = true;
                 chbCoHoanViCauHoi.Checked = true;
                 chbCoHoanViCauTL.Checked = false;
                 chbXuLyTrenMauPhieu.Checked = false;
@@ -774,9 +782,12 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 KyThiLon kthiLon = new BaseBusiness<KyThiLon>().Read(newItem.MaKTLon);
                 // CachChamPhanBan 1 checks "Chỉ chấm phần chung". Any other value checks "Loại và
                 // không chấm", which mirrors the 1/2 written when saving.
-                rdoChamChung.Checked = kthiLon.CachChamPhanBan == 1 ? true : false;
-                rdoKhongCham.Checked = kthiLon.CachChamPhanBan == 1 ? false : true;
-                ddlKyThi.SelectedValue = kthiLon.MaKTLon;
+                if (kthiLon != null)
+                {
+                    rdoChamChung.Checked = kthiLon.CachChamPhanBan == 1 ? true : false;
+                    rdoKhongCham.Checked = kthiLon.CachChamPhanBan == 1 ? false : true;
+                    ddlKyThi.SelectedValue = kthiLon.MaKTLon;
+                }
                 BaseBusiness<Users> bsUser = new BaseBusiness<Users>();
             }
             
