@@ -132,7 +132,10 @@ namespace PelnoRio.Tests
             using (var d = new Dialogs())
             {
                 Press(f, "btnSave");
-                Assert.Equal(new[] { "Mời quý vị chọn \"Môn học\"." }, d.Messages);
+                Get<ComboBox>(f, "ddlMonThi").SelectedValue = 1L;
+                Get<CheckBox>(f, "chbLaBTDocLap").Checked = false;
+                Press(f, "btnSave");
+                Assert.Equal(new[] { "Mời quý vị chọn \"Môn học\".", "Mời quý vị chọn \"Kỳ thi\"." }, d.Messages);
             }
             Press(f, "btnCancel");
             AddExam(f, "Toán 12", hk1.MaKTLon, 1, 1);
@@ -151,6 +154,15 @@ namespace PelnoRio.Tests
             Assert.Equal(5, new BaseBusiness<KyThi>().Read(exams[0].MaKT).SoDe);
             long first = exams[0].MaKT;
             Assert.Equal(1, new BaseBusiness<DeThi>().GetAll(o => o.MaKT == first).Count());
+            // A new method confirmed, then fewer papers refused: nothing is deleted, the default stays.
+            Press(f, "btnEdit");
+            Get<ComboBox>(f, "ddlCachLapDe").SelectedValue = 3;
+            Get<TextBox>(f, "txtSoDeThi").Text = "3";
+            using (new Dialogs().Answer(DialogResult.Yes).Answer(DialogResult.No))
+                Press(f, "btnSave");
+            Press(f, "btnCancel");
+            Assert.Equal(1, new BaseBusiness<DeThi>().GetAll(o => o.MaKT == first).Count());
+            Assert.Equal(new[] { first }, new BaseBusiness<KyThi>().GetAll(o => o.MacDinh).Select(o => o.MaKT).ToArray());
 
             // Deleting an exam deletes its papers, paper details, logs and scores, no one else's.
             foreach (KyThi kt in new[] { exams[0], exams[2] })

@@ -390,8 +390,11 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             {
                 if (!ValidateBeforInsertAndUpdate()) return;
                 //Reset mac dinh
-                ClearMacDinh();
-                ClearMacDinhKTLon();
+                if (trangThaiHienTai != EnumTrangThaiForm.TrangThaiSua)
+                {
+                    ClearMacDinh();
+                    ClearMacDinhKTLon();
+                }
                 if (trangThaiHienTai == EnumTrangThaiForm.TrangThaiThem)
                 {
                     KyThi monthi = new KyThi();
@@ -462,8 +465,6 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                     }
                     else
                     {
-                        // With nothing selected SelectedValue is null and Convert.ToInt64 gives 0.
-                        // SetMacDinhKTLon then clears every big exam's flag and sets none.
                         long maKTLon = Convert.ToInt64(ddlKyThi.SelectedValue);
                         monthi.MaKTLon = maKTLon;
                         // Any is checked first because Max over an empty sequence of byte throws. STT is a
@@ -488,13 +489,14 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                         KyThi monthi = new BaseBusiness<KyThi>().Read(ma);
 
                         int soDeThi = Convert.ToInt32(txtSoDeThi.Text);
+                        bool thayDoiCachLap = false;
                         // A null SelectedValue converts to 0, so the wipe is skipped when no
                         // method is selected. Answering No to the prompt abandons the whole save.
                         if (Convert.ToInt32(ddlCachLapDe.SelectedValue) > 0 && monthi.LoaiDe != Convert.ToInt32(ddlCachLapDe.SelectedValue))
                         {
                             if (MessageBox.Show("Quí vị thực sự muốn thay đổi cách lập đề, dữ liệu liên quan tới cách lập truớc sẽ bị xóa hoàn toàn?", "Cảnh báo", MessageBoxButtons.YesNo) == DialogResult.Yes)
                             {
-                                thayDoiLoaiDe(ma);
+                                thayDoiCachLap = true;
                             }
                             else
                             {
@@ -540,6 +542,10 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                         {
                             return;
                         }
+                        if (thayDoiCachLap)
+                        {
+                            thayDoiLoaiDe(ma);
+                        }
                         monthi.SoCau = soCauHoi;
                         // SoDe keeps the old count while the versions are added or removed and is
                         // updated afterwards. Going from 4 to 6 calls themMotDeThi twice, going
@@ -556,9 +562,10 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                         else
                         {
                             int du = monthi.SoDe - soDeThi;
-                            frmDeThi.xoaDeThi(du, monthi);
-                            monthi.SoDe = soDeThi;
+                            monthi.SoDe = soDeThi + frmDeThi.xoaDeThi(du, monthi);
                         }
+                        ClearMacDinh();
+                        ClearMacDinhKTLon();
                         new BaseBusiness<KyThi>().Update(monthi);
                         SetMacDinhKTLon(monthi.MaKTLon);
                     }
@@ -600,6 +607,11 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             if (ddlMonThi.SelectedIndex.ToString() == "-1")
             {
                 MessageBox.Show("Mời quý vị chọn \"Môn học\".", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.None);
+                return false;
+            }
+            if (trangThaiHienTai == EnumTrangThaiForm.TrangThaiThem && !chbLaBTDocLap.Checked && ddlKyThi.SelectedIndex == -1)
+            {
+                MessageBox.Show("Mời quý vị chọn \"Kỳ thi\".", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.None);
                 return false;
             }
             if (txtSoTT.Text == "" || txtSoTT.Text == "0")
@@ -994,11 +1006,18 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 chbLaBTDocLap.Checked = newItem.LaBaiThiDocLap;
                 KyThiLon kyThiLon = new BaseBusiness<KyThiLon>().Read(newItem.MaKTLon);
                 
-                rdoChamChung.Checked = kyThiLon.CachChamPhanBan == 1 ? true : false;
-                rdoKhongCham.Checked = kyThiLon.CachChamPhanBan == 1 ? false : true;
-                // Standalone big exams are not loaded into ddlKyThi, which only lists
-                // non-standalone ones, so for those no item is selected.
-                ddlKyThi.SelectedValue = kyThiLon.MaKTLon;
+                if (kyThiLon != null)
+                {
+                    rdoChamChung.Checked = kyThiLon.CachChamPhanBan == 1 ? true : false;
+                    rdoKhongCham.Checked = kyThiLon.CachChamPhanBan == 1 ? false : true;
+                    // Standalone big exams are not loaded into ddlKyThi, which only lists
+                    // non-standalone ones, so for those no item is selected.
+                    ddlKyThi.SelectedValue = kyThiLon.MaKTLon;
+                }
+                else
+                {
+                    ddlKyThi.SelectedIndex = -1;
+                }
                 BaseBusiness<Users> businessUser = new BaseBusiness<Users>();
             }
         }
