@@ -56,7 +56,8 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                     // cau hoi, phuong an
                     int allCauHoi = this.rtbCauHoi.Text.IndexOf("]", indexCauHoi);
                     // Any "x" or "X" between the header brackets sets coHV to 1.
-                    if (this.rtbCauHoi.Text.Substring(indexCauHoi + 3, allCauHoi - indexCauHoi - 3).ToLower().Contains("x"))
+                    coHV = 0;
+                    if (allCauHoi != -1 && this.rtbCauHoi.Text.Substring(indexCauHoi + 3, allCauHoi - indexCauHoi - 3).ToLower().Contains("x"))
                     {
                         coHV = 1;
                     }
@@ -76,7 +77,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                         }
                         // Start one character before the next "#Q[" so the next pass still finds
                         // it.
-                        i = this.rtbCauHoi.Text.IndexOf("#Q[", indexCauHoiEnd + 3);
+                        i = indexCauHoiEnd == -1 ? -1 : this.rtbCauHoi.Text.IndexOf("#Q[", indexCauHoiEnd + 3);
                         i--;
                         continue;
                     }
@@ -88,7 +89,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
 
                         if (allCauHoi + 1 > 0 && indexCauHoiEnd - 1 > 0)
                             insertCauHoiThuongVaPhuongAn(allCauHoi + 1, this.rtbCauHoi.Text.IndexOf("A.", allCauHoi) - 1, indexCauHoiEnd - 1, coHV);
-                        i = this.rtbCauHoi.Text.IndexOf("#Q[", indexCauHoiEnd + 3);
+                        i = indexCauHoiEnd == -1 ? -1 : this.rtbCauHoi.Text.IndexOf("#Q[", indexCauHoiEnd + 3);
                         i--;
                     }
                 }
@@ -192,14 +193,15 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                     endIndexSubQ = this.rtbCauHoi.Text.IndexOf("#EQ", indexContenSubQ) - 1;
                 }
 
+                byte coHVSubQ = coHVPA;
                 if (this.rtbCauHoi.Text.Substring(startIndexSubQ + 4, indexContenSubQ - startIndexSubQ - 2).ToLower().Contains("x"))
                 {
-                    coHVPA = 1;
+                    coHVSubQ = 1;
                 }
 
                 if (indexContenSubQ + 1 > 0 && endIndexSubQ > 0)
                 {
-                    insertCauHoiNhoVaPhuongAn(indexContenSubQ + 1, this.rtbCauHoi.Text.IndexOf("A.", indexContenSubQ) - 1, endIndexSubQ, dbCauHoi.MaCH, coHVPA, soCauDung);
+                    insertCauHoiNhoVaPhuongAn(indexContenSubQ + 1, this.rtbCauHoi.Text.IndexOf("A.", indexContenSubQ) - 1, endIndexSubQ, dbCauHoi.MaCH, coHVSubQ, soCauDung);
                 }
                 // This search is not limited to the group; a "#SQ[" past endIndex is stopped by
                 // the loop condition.
