@@ -578,6 +578,10 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 Import_Complete();
                 this.Close();
             }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
             catch (Exception ex)
             {
                 // Each question and option is written by its own call, so rows stored before an
@@ -593,6 +597,10 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             // Lets the alert repaint during the synchronous import. Other queued events, including
             // the alert's Canceled, can also run here in the middle of the import.
             Application.DoEvents();
+            if (alert.IsDisposed)
+            {
+                throw new OperationCanceledException();
+            }
         }
 
         private void Import_Complete()
