@@ -75,11 +75,18 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
                     Bitmap bitmapSource = new Bitmap(imgSource, width, height);
                     System.Drawing.Graphics gpx = System.Drawing.Graphics.FromImage(bitmapSource);
                     gpx.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.High;
+                    gpx.Dispose();
                     // AutoSize grows the picture to the bitmap, so the AutoScroll panel can scroll
                     // it.
                     picBT.SizeMode = PictureBoxSizeMode.AutoSize;
+                    Image oldImage = picBT.Image;
                     picBT.Image = bitmapSource;
+                    if (oldImage != null)
+                    {
+                        oldImage.Dispose();
+                    }
                 }
+                imgSource.Dispose();
                 
             }
             else
