@@ -153,11 +153,18 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
                     Bitmap bitmap = new Bitmap(image, num, num2);
                     Graphics graphics = Graphics.FromImage(bitmap);
                     graphics.InterpolationMode = InterpolationMode.High;
+                    graphics.Dispose();
                     // With AutoSize the picture box grows to the bitmap, and the scrolling panel
                     // then gives the scroll range.
                     picBT.SizeMode = PictureBoxSizeMode.AutoSize;
+                    Image oldImage = picBT.Image;
                     picBT.Image = bitmap;
+                    if (oldImage != null)
+                    {
+                        oldImage.Dispose();
+                    }
                 }
+                image.Dispose();
                 return;
             }
             // If the file is missing, a placeholder from the program's Image folder is shown
