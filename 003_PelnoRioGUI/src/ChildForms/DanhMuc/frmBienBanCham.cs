@@ -109,7 +109,6 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         /// </summary>
         private void btnKetXuat_Click(object sender, EventArgs e)
         {
-            frmKetXuatDuLieu.baichamthanhcong = true; // the dialog opens with that choice checked
             new frmKetXuatDuLieu().ShowDialog();
             if (frmKetXuatDuLieu.baichamthanhcong)
                 Bind(o => o.TrangThai == 0 || o.TrangThai == 3);

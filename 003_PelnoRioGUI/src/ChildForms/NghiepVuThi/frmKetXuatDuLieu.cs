@@ -36,6 +36,7 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
         public frmKetXuatDuLieu()
         {
             InitializeComponent();
+            baichamthanhcong = rdoChamThanhCong.Checked;
             bienBanContext = new BaseBusiness<BienBan>();
         }
 
