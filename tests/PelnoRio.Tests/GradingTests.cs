@@ -177,6 +177,19 @@ namespace PelnoRio.Tests
         }
 
         [Fact]
+        public void UnreadSheetsAreLoggedAsUnreadNotAsOneCandidateNumberTwice()
+        {
+            Exam("000001 101 ACBDA", "", "");
+            File.Delete(Path.Combine(BaiThi, "s2.txt"));
+            File.Delete(Path.Combine(BaiThi, "s3.txt"));
+            Candidates();
+            StartAsAdmin();
+            Grade();
+            Assert.Equal(new[] { "KO_BT1.jpg:Không nhận dạng được bài thi:1", "KO_BT2.jpg:Không nhận dạng được bài thi:1", "OK_000001.jpg:OK:0" },
+                new BaseBusiness<BienBan>().GetAll(o => true).OrderBy(o => o.FileBT).Select(o => o.FileBT + ":" + o.MoTa + ":" + o.TrangThai));
+        }
+
+        [Fact]
         public void StatisticsOfTheWorkingExamOpenRightAfterGrading()
         {
             Exam(SixSheets);

@@ -410,6 +410,7 @@ namespace PelnoRio.GUI.ChildForms
                 // Groups only this run's logs; the query below also pulls stored logs from earlier
                 // runs for the same number.
                 var dsTrung = (from m in dsBienBan
+                               where m.SBD != ""
                                group m by new { SBD = m.SBD } into g
                                where g.Count() > 1
                                select g.First()).ToList();
@@ -845,7 +846,7 @@ namespace PelnoRio.GUI.ChildForms
         {
             _Paused = !_Paused;
             btnTamDung.Text = _Paused ? "Tiếp tục" : "Tạm dừng";
-            btnChamBai.Enabled = !_Paused;
+            btnChamBai.Enabled = !_Paused && !backgroundWorker.IsBusy;
         }
         #endregion
 
