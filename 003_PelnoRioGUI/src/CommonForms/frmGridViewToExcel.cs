@@ -140,7 +140,8 @@ namespace PelnoRio.GUI.CommonForms
                                 {
                                     workSheet.Cells[j + 3, nIndex] = r.Cells[i].Value;
                                 }
-                                workSheet.Cells[j + 3, nIndex] = r.Cells[i].FormattedValue;
+                                else
+                                    workSheet.Cells[j + 3, nIndex] = r.Cells[i].FormattedValue;
                                 progess++;
                                 // This is reached only inside an exported column, so both divisors
                                 // are at least 1. With 100 rows and 4 columns, j = 50 in the third
