@@ -6,7 +6,7 @@ using CrystalDecisions.Shared;
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
-    public class ReportDocument
+    public class ReportDocument : System.ComponentModel.Component
     {
         internal string FileName;
         internal DataSet Data = new DataSet();
@@ -27,6 +27,13 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             Data = new DataSet();
             Data.Tables.Add(ReportTables.FromObjects(enumerable));
+        }
+
+        // Unloads the report: its file name and data are let go.
+        public void Close()
+        {
+            FileName = null;
+            Data = new DataSet();
         }
     }
 }

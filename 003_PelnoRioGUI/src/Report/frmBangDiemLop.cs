@@ -92,6 +92,16 @@ namespace PelnoRio.GUI.Report
             {
                 this.components.Dispose();
             }
+            if (disposing && (this.rptViewer != null))
+            {
+                ReportDocument reportDocument = this.rptViewer.ReportSource as ReportDocument;
+                this.rptViewer.ReportSource = null;
+                if (reportDocument != null)
+                {
+                    reportDocument.Close();
+                    reportDocument.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
 
