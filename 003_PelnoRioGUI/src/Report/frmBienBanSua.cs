@@ -87,7 +87,7 @@ namespace PelnoRio.GUI.Report
                 listParams.Add(new ReportParameter("MonThi", Ultility.CurrentKyThiObj.TenBaiThi != ("") ? Ultility.CurrentKyThiObj.TenBaiThi.ToUpper() : " "));
             }
 
-            listParams.Add(new ReportParameter("HoTenThiSinh", ts.HoTen));
+            listParams.Add(new ReportParameter("HoTenThiSinh", ts != null ? ts.HoTen : " "));
             listParams.Add(new ReportParameter("TepAnhBaiThi", bienban.FileBT));
             listParams.Add(new ReportParameter("ThongBaoSua", HienThiThongBao(bienban.SBD_Origin, bienban.MaDT_Origin, bienban.BaiLam_origin, bienban.SBD, bienban.MaDT, bienban.BaiLam, dt.SoCH)));
             listParams.Add(new ReportParameter("TTTruocSBD", bienban.SBD_Origin));
