@@ -125,6 +125,7 @@ namespace PelnoRio.GUI.Report
             {
                 ShowWait();
                 reloadData();
+                ReportDocument oldDocument = rptViewer.ReportSource as ReportDocument;
                 ReportDocument rptDocument = new ReportDocument();
                 
                 // The path is built from the executable's folder, not the working directory.
@@ -132,6 +133,11 @@ namespace PelnoRio.GUI.Report
                 rptDocument.Load(rptUrl);
                 rptDocument.SetDataSource(ReportData);
                 rptViewer.ReportSource = rptDocument;
+                if (oldDocument != null)
+                {
+                    oldDocument.Close();
+                    oldDocument.Dispose();
+                }
                 rptViewer.Visible = true;
                 rptViewer.RefreshReport();
             }
@@ -193,6 +199,16 @@ namespace PelnoRio.GUI.Report
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && rptViewer != null)
+            {
+                ReportDocument currentDocument = rptViewer.ReportSource as ReportDocument;
+                if (currentDocument != null)
+                {
+                    rptViewer.ReportSource = null;
+                    currentDocument.Close();
+                    currentDocument.Dispose();
+                }
             }
             base.Dispose(disposing);
         }

@@ -104,11 +104,17 @@ namespace PelnoRio.GUI.Report
         private void LoadReport()
         {
             reloadData();
+            ReportDocument oldDocument = rptViewer.ReportSource as ReportDocument;
             ReportDocument rptDocument = new ReportDocument();
             rptUrl = Path.GetDirectoryName(Application.ExecutablePath) + "\\Report\\BangDiem\\BienBanThongKeLoi.rpt";
             rptDocument.Load(rptUrl);
             rptDocument.SetDataSource(ListBienBan);
             rptViewer.ReportSource = rptDocument;
+            if (oldDocument != null)
+            {
+                oldDocument.Close();
+                oldDocument.Dispose();
+            }
             rptViewer.Visible = true;
             rptViewer.RefreshReport();
         }
@@ -148,6 +154,16 @@ namespace PelnoRio.GUI.Report
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && rptViewer != null)
+            {
+                ReportDocument currentDocument = rptViewer.ReportSource as ReportDocument;
+                if (currentDocument != null)
+                {
+                    rptViewer.ReportSource = null;
+                    currentDocument.Close();
+                    currentDocument.Dispose();
+                }
             }
             base.Dispose(disposing);
         }

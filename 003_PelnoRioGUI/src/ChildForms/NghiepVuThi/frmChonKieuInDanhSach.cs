@@ -63,6 +63,8 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
             frm.Controls.Add(rptViewer);
             frm.Load += delegate { rptViewer.RefreshReport(); };
             frm.ShowDialog();
+            doc.Close();
+            doc.Dispose();
         }
 
         private void InitializeComponent()
