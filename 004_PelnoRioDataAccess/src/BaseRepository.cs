@@ -49,7 +49,7 @@ namespace PelnoRio.DataAccess
                     // Auto-number fields are left out so the database assigns their values.
                     if (!p.IsAutoNumber)
                     {
-                        listFields = listFields + p.Name + ",";
+                        listFields = listFields + "[" + p.Name + "],";
                         listValues = listValues + "?,";
                         OleDbParameter pram = new OleDbParameter();
                         // OleDb binds "?" placeholders by position, not by name. The parameter
