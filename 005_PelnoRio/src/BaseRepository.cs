@@ -361,15 +361,25 @@ public class BaseRepository<T> where T : class
         var exp = Expression.Lambda<Func<T, bool>>(val, arg);
 
         pagingInfo.NumberOfRecords = (int)Count(exp);
-        var rs = GetDbSet().Skip(pagingInfo.NumberOfSkipItem).Take(pagingInfo.RecordsPerPage);
+        var rs = OrderByKey(GetDbSet()).Skip(pagingInfo.NumberOfSkipItem).Take(pagingInfo.RecordsPerPage);
         return rs;
     }
 
     public IQueryable<T> GetAll(Expression<Func<T, bool>> whereCondition, ref PagingInformation pagingInfo)
     {
         pagingInfo.NumberOfRecords = (int)Count(whereCondition);
-        var rs = GetDbQuery(whereCondition).Skip(pagingInfo.NumberOfSkipItem).Take(pagingInfo.RecordsPerPage);
+        var rs = OrderByKey(GetDbQuery(whereCondition)).Skip(pagingInfo.NumberOfSkipItem).Take(pagingInfo.RecordsPerPage);
         return rs;
+    }
+
+    private IOrderedQueryable<T> OrderByKey(IQueryable<T> query)
+    {
+        var keyName = ((IObjectContextAdapter)_context).ObjectContext.CreateObjectSet<T>().EntitySet.ElementType.KeyMembers.First().Name;
+        var arg = Expression.Parameter(typeof(T), "o");
+        var body = Expression.Property(arg, keyName);
+        var lambda = Expression.Lambda(body, arg);
+        var call = Expression.Call(typeof(Queryable), "OrderBy", new[] { typeof(T), body.Type }, query.Expression, Expression.Quote(lambda));
+        return (IOrderedQueryable<T>)query.Provider.CreateQuery<T>(call);
     }
 
     #endregion
@@ -401,10 +411,6 @@ public class BaseRepository<T> where T : class
 
     public void BatchDelete(List<T> list)
     {
-        var strConnStr = GetConnectionString();
-        SqlCeBulkCopy copy = new SqlCeBulkCopy(strConnStr);
-        string TableName = typeof(T).ToString().Split(".".ToCharArray()).LastOrDefault();
-        copy.DestinationTableName = TableName;
-        copy.WriteToServer(list);
+        DeleteListItem(list);
     }
 }
