@@ -50,24 +50,24 @@ namespace PelnoRio.Business
             // database.
             PelnoRio.DataAccess.BaseRepository<T> reposAccessFile = new PelnoRio.DataAccess.BaseRepository<T>(this.FileName);
             BaseBusiness<T> business = new BaseBusiness<T>();
-            var reang = reposAccessFile.GetAll();
-            int reangCount = 0;
-            var reangCurrent = business.GetAll();
+            var accessRows = reposAccessFile.GetAll();
+            int importedCount = 0;
+            var currentRows = business.GetAll();
             try {
                 
                 // Existing rows are deleted before the import so imported rows do not collide with
                 // them.
-                foreach (var c in reangCurrent)
+                foreach (var c in currentRows)
                 {
                     business.Delete(c);
                 }
 
-                foreach (var c in reang)
+                foreach (var c in accessRows)
                 {
                     business.Create(c);
-                    reangCount+=1;
+                    importedCount+=1;
                 }
-                return String.Format("Thành công: {0} bản ghi được import.",reangCount);
+                return String.Format("Thành công: {0} bản ghi được import.",importedCount);
 
             } catch(Exception ex) {
                 // On any exception, the rows now present are deleted and the rows read before
@@ -76,7 +76,7 @@ namespace PelnoRio.Business
                 {
                     business.Delete(c);
                 }
-                foreach (var c in reangCurrent)
+                foreach (var c in currentRows)
                 {
                     business.Create(c);
                 }

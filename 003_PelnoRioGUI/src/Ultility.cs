@@ -260,7 +260,7 @@ public static class Ultility
             throw new ArgumentNullException("parent form is null");
         }
         Form ch = child;
-        bool isDiaf = false;
+        bool daMo = false;
         if (parent.HasChildren)
         {
             foreach (Form mf in parent.MdiChildren)
@@ -268,13 +268,13 @@ public static class Ultility
                 if (mf.GetType() == child.GetType() && !child.IsDisposed)
                 {
                     ch = mf;
-                    isDiaf = true;
+                    daMo = true;
                     break;
                 }
             }
         }
 
-        if (!isDiaf)
+        if (!daMo)
         {
             ch.MdiParent = parent;
             ch.ControlBox = false;

@@ -427,8 +427,8 @@ namespace PelnoRio.GUI
             }
             // A BienBan row for the current exam and session is what counts as graded here.
             // Without one, the results form does not open.
-            bool hasChoAm = new BaseBusiness<BienBan>().Any(o => o.MaKT == Ultility.CurrentKyThiObj.MaKT && o.MaKTLon == Ultility.CurrentKyThiObj.MaKTLon);
-            if (!hasChoAm)
+            bool daCham = new BaseBusiness<BienBan>().Any(o => o.MaKT == Ultility.CurrentKyThiObj.MaKT && o.MaKTLon == Ultility.CurrentKyThiObj.MaKTLon);
+            if (!daCham)
             {
                 System.Windows.Forms.MessageBox.Show("Bài thi chưa được chấm.", "Thông báo", System.Windows.Forms.MessageBoxButtons.OK);
                 return;

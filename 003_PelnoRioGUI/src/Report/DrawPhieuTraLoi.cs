@@ -39,7 +39,7 @@ namespace PelnoRio.GUI.Report
             // * 19 + 17 = 631.
             double x2 = x + square_width * 6 + 17;
 
-            Color loMTextbox = Lighter(color);
+            Color mauNhat = Lighter(color);
 
             #region VẼ PHẦN PHÒNG THI
 
@@ -113,30 +113,30 @@ namespace PelnoRio.GUI.Report
             CommondReport.VeChuNhat(section, x, y - 25, 6 * square_width + 1, 17, color, 1);
             // This 17-high header row has one cell per column for handwritten digits. The faint
             // dotted lines mark each column boundary.
-            CommondReport.VeDuongDocDot(section, x + square_width, y - 25, 17, loMTextbox);
-            CommondReport.VeDuongDocDot(section, x + square_width * 2, y - 25, 17, loMTextbox);
-            CommondReport.VeDuongDocDot(section, x + square_width * 3, y - 25, 17, loMTextbox);
-            CommondReport.VeDuongDocDot(section, x + square_width * 4, y - 25, 17, loMTextbox);
-            CommondReport.VeDuongDocDot(section, x + square_width * 5, y - 25, 17, loMTextbox);
+            CommondReport.VeDuongDocDot(section, x + square_width, y - 25, 17, mauNhat);
+            CommondReport.VeDuongDocDot(section, x + square_width * 2, y - 25, 17, mauNhat);
+            CommondReport.VeDuongDocDot(section, x + square_width * 3, y - 25, 17, mauNhat);
+            CommondReport.VeDuongDocDot(section, x + square_width * 4, y - 25, 17, mauNhat);
+            CommondReport.VeDuongDocDot(section, x + square_width * 5, y - 25, 17, mauNhat);
 
             // Khung số báo danh
             CommondReport.VeChuNhat(section, x, y, 6 * square_width + 1, 10 * square_height, color, 1);
             // The grid body is 10 rows of 18, which is 180 high. Row i holds digit i in every
             // column.
-            CommondReport.VeDuongDocDot(section, x + square_width, y, 10 * square_height, loMTextbox);
-            CommondReport.VeDuongDocDot(section, x + square_width * 2, y, 10 * square_height, loMTextbox);
-            CommondReport.VeDuongDocDot(section, x + square_width * 3, y, 10 * square_height, loMTextbox);
-            CommondReport.VeDuongDocDot(section, x + square_width * 4, y, 10 * square_height, loMTextbox);
-            CommondReport.VeDuongDocDot(section, x + square_width * 5, y, 10 * square_height, loMTextbox);
+            CommondReport.VeDuongDocDot(section, x + square_width, y, 10 * square_height, mauNhat);
+            CommondReport.VeDuongDocDot(section, x + square_width * 2, y, 10 * square_height, mauNhat);
+            CommondReport.VeDuongDocDot(section, x + square_width * 3, y, 10 * square_height, mauNhat);
+            CommondReport.VeDuongDocDot(section, x + square_width * 4, y, 10 * square_height, mauNhat);
+            CommondReport.VeDuongDocDot(section, x + square_width * 5, y, 10 * square_height, mauNhat);
 
             // Khung mã đề thi
             CommondReport.VeChuNhat(section, x2, y - 25, 3 * square_width, 17, color, 1);
-            CommondReport.VeDuongDocDot(section, x2 + square_width, y - 25, 17, loMTextbox);
-            CommondReport.VeDuongDocDot(section, x2 + square_width * 2, y - 25, 17, loMTextbox);
+            CommondReport.VeDuongDocDot(section, x2 + square_width, y - 25, 17, mauNhat);
+            CommondReport.VeDuongDocDot(section, x2 + square_width * 2, y - 25, 17, mauNhat);
 
             CommondReport.VeChuNhat(section, x2, y, 3 * square_width, 10 * square_height, color, 1);
-            CommondReport.VeDuongDocDot(section, x2 + square_width, y, 10 * square_height, loMTextbox);
-            CommondReport.VeDuongDocDot(section, x2 + square_width * 2, y, 10 * square_height, loMTextbox);
+            CommondReport.VeDuongDocDot(section, x2 + square_width, y, 10 * square_height, mauNhat);
+            CommondReport.VeDuongDocDot(section, x2 + square_width * 2, y, 10 * square_height, mauNhat);
 
             // Vẽ nội dung số báo danh
             List<int> soBaoDanh = new List<int>();
@@ -165,37 +165,37 @@ namespace PelnoRio.GUI.Report
             {
                 // A row's top is y + i * 18 + 1.75. For example, row 3 is at 99 + 54 + 1.75 =
                 // 154.75.
-                CommondReport.VeHinhTron(section, x + square_width * 0 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, loMTextbox);
-                CommondReport.VeHinhTron(section, x + square_width * 1 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, loMTextbox);
-                CommondReport.VeHinhTron(section, x + square_width * 2 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, loMTextbox);
-                CommondReport.VeHinhTron(section, x + square_width * 3 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, loMTextbox);
-                CommondReport.VeHinhTron(section, x + square_width * 4 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, loMTextbox);
-                CommondReport.VeHinhTron(section, x + square_width * 5 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, loMTextbox);
+                CommondReport.VeHinhTron(section, x + square_width * 0 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, mauNhat);
+                CommondReport.VeHinhTron(section, x + square_width * 1 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, mauNhat);
+                CommondReport.VeHinhTron(section, x + square_width * 2 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, mauNhat);
+                CommondReport.VeHinhTron(section, x + square_width * 3 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, mauNhat);
+                CommondReport.VeHinhTron(section, x + square_width * 4 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, mauNhat);
+                CommondReport.VeHinhTron(section, x + square_width * 5 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, mauNhat);
                 // The Count checks cover the empty list. soBaoDanh holds either no digits or
                 // exactly three.
                 if (soBaoDanh.Count > 0 && soBaoDanh[0] == i)
                 {
-                    CommondReport.VeHinhTronDen(section, x2 + square_width * 0 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, loMTextbox);
+                    CommondReport.VeHinhTronDen(section, x2 + square_width * 0 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, mauNhat);
                 }
                 else
                 {
-                    CommondReport.VeHinhTron(section, x2 + square_width * 0 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, loMTextbox);
+                    CommondReport.VeHinhTron(section, x2 + square_width * 0 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, mauNhat);
                 }
                 if (soBaoDanh.Count > 1 && soBaoDanh[1] == i)
                 {
-                    CommondReport.VeHinhTronDen(section, x2 + square_width * 1 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, loMTextbox);
+                    CommondReport.VeHinhTronDen(section, x2 + square_width * 1 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, mauNhat);
                 }
                 else
                 {
-                    CommondReport.VeHinhTron(section, x2 + square_width * 1 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, loMTextbox);
+                    CommondReport.VeHinhTron(section, x2 + square_width * 1 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, mauNhat);
                 }
                 if (soBaoDanh.Count > 2 && soBaoDanh[2] == i)
                 {
-                    CommondReport.VeHinhTronDen(section, x2 + square_width * 2 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, loMTextbox);
+                    CommondReport.VeHinhTronDen(section, x2 + square_width * 2 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, mauNhat);
                 }
                 else
                 {
-                    CommondReport.VeHinhTron(section, x2 + square_width * 2 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, loMTextbox);
+                    CommondReport.VeHinhTron(section, x2 + square_width * 2 + x_offset, i * square_height + y + y_offset, i.ToString(), Color.White, Color.Black, mauNhat);
                 }
 
                 // Ô đen cân chỉnh file ảnh
@@ -224,7 +224,7 @@ namespace PelnoRio.GUI.Report
             double x = 43;
             double y = 378;
             double square_width = 35;           
-            Color loMTextbox = Lighter(color);
+            Color mauNhat = Lighter(color);
 
             double cell_space = 172;
             double row_space = 15;
@@ -358,41 +358,41 @@ namespace PelnoRio.GUI.Report
                         {
                             // The key letter is compared in upper case, so "a" fills A. A letter
                             // other than A–D leaves all four bubbles empty.
-                            CommondReport.VeHinhTronDen(section, x + square_width * 0 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "A", Color.White, Color.Black, loMTextbox);
+                            CommondReport.VeHinhTronDen(section, x + square_width * 0 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "A", Color.White, Color.Black, mauNhat);
                         }
                         else
                         {
-                            CommondReport.VeHinhTron(section, x + square_width * 0 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "A", Color.White, Color.Black, loMTextbox);
+                            CommondReport.VeHinhTron(section, x + square_width * 0 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "A", Color.White, Color.Black, mauNhat);
                         }
 
                         //B
                         if (dap_an.Count >= hang && dap_an[hang-1].ToUpper() == "B")
                         {
-                            CommondReport.VeHinhTronDen(section, x + square_width * 1 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "B", Color.White, Color.Black, loMTextbox);
+                            CommondReport.VeHinhTronDen(section, x + square_width * 1 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "B", Color.White, Color.Black, mauNhat);
                         }
                         else
                         {
-                            CommondReport.VeHinhTron(section, x + square_width * 1 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "B", Color.White, Color.Black, loMTextbox);
+                            CommondReport.VeHinhTron(section, x + square_width * 1 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "B", Color.White, Color.Black, mauNhat);
                         }
 
                         //C
                         if (dap_an.Count >= hang && dap_an[hang - 1].ToUpper() == "C")
                         {
-                            CommondReport.VeHinhTronDen(section, x + square_width * 2 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "C", Color.White, Color.Black, loMTextbox);
+                            CommondReport.VeHinhTronDen(section, x + square_width * 2 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "C", Color.White, Color.Black, mauNhat);
                         }
                         else
                         {
-                            CommondReport.VeHinhTron(section, x + square_width * 2 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "C", Color.White, Color.Black, loMTextbox);
+                            CommondReport.VeHinhTron(section, x + square_width * 2 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "C", Color.White, Color.Black, mauNhat);
                         }
 
                         //D
                         if (dap_an.Count >= hang && dap_an[hang-1].ToUpper() == "D")
                         {
-                            CommondReport.VeHinhTronDen(section, x + square_width * 3 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "D", Color.White, Color.Black, loMTextbox);
+                            CommondReport.VeHinhTronDen(section, x + square_width * 3 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "D", Color.White, Color.Black, mauNhat);
                         }
                         else
                         {
-                            CommondReport.VeHinhTron(section, x + square_width * 3 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "D", Color.White, Color.Black, loMTextbox);
+                            CommondReport.VeHinhTron(section, x + square_width * 3 + cell_space * ncc, (nrc) * growth_rate + y + row_space * nrc + offset, "D", Color.White, Color.Black, mauNhat);
                         }
 
                         // This Count check also guards the so_thu_tu index, because both lists
@@ -401,7 +401,7 @@ namespace PelnoRio.GUI.Report
                         {
                             // The entry's number is printed in parentheses, 10 units right of the
                             // D bubble, small and faint.
-                            CommondReport.SetText(section, string.Format("({0})",so_thu_tu[hang - 1]), x + square_width * 3 + cell_space * ncc+10, (nrc) * growth_rate + y + row_space * nrc + offset, 8, 20, false, false, false, loMTextbox);
+                            CommondReport.SetText(section, string.Format("({0})",so_thu_tu[hang - 1]), x + square_width * 3 + cell_space * ncc+10, (nrc) * growth_rate + y + row_space * nrc + offset, 8, 20, false, false, false, mauNhat);
                         }
                         #endregion
                     }

@@ -723,11 +723,11 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                                 // throw, which ends in the single error message below. Cells
                                 // already filled stay filled.
                                 string[] s = line.Split('\t');
-                                string phuongou = s[0].ToUpper();
-                                if (phuongou.Trim() == "") phuongou = " ";
+                                string phuongAn = s[0].ToUpper();
+                                if (phuongAn.Trim() == "") phuongAn = " ";
                                 // Only A–D or blank answers are accepted. Points must parse as a
                                 // float. Nothing is saved until Ghi nhận (Save) is pressed.
-                                if ((phuongou == "A") || (phuongou == "B") || (phuongou == "C") || (phuongou == "D") || (phuongou == " "))
+                                if ((phuongAn == "A") || (phuongAn == "B") || (phuongAn == "C") || (phuongAn == "D") || (phuongAn == " "))
                                 {
                                     if (s[1].Trim() != "")
                                     {
@@ -738,7 +738,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                                             throw new Exception();
                                         }
                                     }
-                                    gridPhuongAn.Rows[0].Cells[index].Value = phuongou;
+                                    gridPhuongAn.Rows[0].Cells[index].Value = phuongAn;
                                     gridPhuongAn.Rows[1].Cells[index].Value = s[1].Trim();
                                 }
                                 else

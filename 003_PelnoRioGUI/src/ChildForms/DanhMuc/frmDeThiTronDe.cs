@@ -1752,22 +1752,22 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
             PhuongAn dapandung = (dscauTraLoi.OrderByDescending(x => x.Diem)).FirstOrDefault();
             // dapandung is null only when there are no options, and then neither the loop nor the
             // answer line uses it.
-            foreach (PhuongAn cautralime in dscauTraLoi)
+            foreach (PhuongAn cautraloi in dscauTraLoi)
             {
                 pos1 = rtbNoiDung.Text.Length;
                 rtbNoiDung.AppendText(Environment.NewLine);
-                rtbNoiDung.AppendText(cautralime.KyHieu + ". ");
+                rtbNoiDung.AppendText(cautraloi.KyHieu + ". ");
                 pos2 = rtbNoiDung.Text.Length;
                 rtbNoiDung.SelectionStart = pos1;
                 rtbNoiDung.SelectionLength = pos2 - pos1;
                 rtbNoiDung.SelectionColor = Color.Blue;
                 rtbNoiDung.SelectionFont = myFont;
-                Ultility.SetTextClipboard(chuanHoaChuoiRTF(cautralime.LoiDan), TextDataFormat.Rtf);
+                Ultility.SetTextClipboard(chuanHoaChuoiRTF(cautraloi.LoiDan), TextDataFormat.Rtf);
                 rtbNoiDung.SelectionStart = pos2;
                 rtbNoiDung.Paste();
                 // The highlight runs from before the option's newline to the end of its pasted
                 // content.
-                if (cautralime.KyHieu == dapandung.KyHieu)
+                if (cautraloi.KyHieu == dapandung.KyHieu)
                 {
                     pos2 = rtbNoiDung.Text.Length;
                     rtbNoiDung.SelectionStart = pos1;
