@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.Linq;
 using PelnoRio.Entities;
+using PelnoRio.Entities.Reporting;
 using PelnoRio.DataAccess;
 
 namespace PelnoRio.Business
@@ -39,7 +40,7 @@ namespace PelnoRio.Business
                     NgaySinh = ts.NgaySinh.HasValue ? ts.NgaySinh.Value.ToString("dd/MM/yyyy") : null,
                     GioiTinh = ts.GioiTinh, MaGoc = ts.MaGoc, SoPhong = ts.SoPhong, KieuNguon = ts.KieuNguon, TenNguon = ts.TenNguon
                 };
-                foreach (Diem d in diems[ts.MaTS].Where(d => d.STT >= 1 && d.STT <= 30))
+                foreach (Diem d in diems[ts.MaTS].Where(d => d.STT >= 1 && d.STT <= BangDiemDataset.SoCotDiem))
                     typeof(DiemTongHop).GetProperty("D" + d.STT).SetValue(row, d.DiemQD, null);
                 rows.Add(row);
             }

@@ -381,8 +381,8 @@ namespace Microsoft.Office.Interop.Word
 
         public Range ConvertToText(ref object Separator, ref object NestedTables)
         {
-            int kind = Separator is string || !(Separator is IConvertible) ? 1 : Convert.ToInt32(Separator);
-            string sep = Separator is string ? (string)Separator : kind == 0 ? null : kind == 2 ? "," : "\t";
+            var kind = Separator is string || !(Separator is IConvertible) ? WdTableFieldSeparator.wdSeparateByTabs : (WdTableFieldSeparator)Convert.ToInt32(Separator);
+            string sep = Separator is string ? (string)Separator : kind == WdTableFieldSeparator.wdSeparateByParagraphs ? null : kind == WdTableFieldSeparator.wdSeparateByCommas ? "," : "\t";
             var own = t.Owner;
             var outp = new List<Para>();
             foreach (var row in t.Rows)

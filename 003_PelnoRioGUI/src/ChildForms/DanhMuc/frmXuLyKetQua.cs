@@ -479,8 +479,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
 
         private void txtThiSinh_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 13 is the Enter key.
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Return)
                 ReloadList();
         }
 
