@@ -985,9 +985,7 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 // HSLTron has to arrive as a float to match one of the rounding keys (1, 0.5,
                 // 0.25, 0.1).
                 ddlHeSoLamTron.SelectedValue = newItem.HSLTron;
-                // The cast to int makes the value match the int keys of the method dictionary;
-                // another boxed numeric type would match no item.
-                ddlCachLapDe.SelectedValue = (int)newItem.LoaiDe;
+                ddlCachLapDe.SelectedValue = newItem.LoaiDe;
                 ddlMonThi.SelectedValue = newItem.MaMH;
                 ddlChonMauPhieu.SelectedValue = (int)newItem.PhieuInMau;
                 if (newItem.PhieuInMau == 1)

@@ -1215,7 +1215,7 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
                 if (row.Index > -1)
                 {
                     k++;
-                    backgroundRemoveAll.ReportProgress((int)(k * 98 / count));
+                    backgroundRemoveAll.ReportProgress(k * 98 / count);
                     var cell = (row.Cells[0] as DataGridViewCheckBoxCell);
                     bool isChecked = cell != null && cell.Value != null && ((bool)cell.Value) == true;
                     if (isChecked)
