@@ -3,6 +3,6 @@
 set -e
 cd "$(dirname "$0")"
 . ./setup.sh
-dotnet build 003_PelnoRioGUI/PelnoRioGUI.csproj
-cd 003_PelnoRioGUI/bin/Debug
+dotnet build PelnoRioGUI/PelnoRioGUI.csproj
+cd PelnoRioGUI/bin/Debug
 exec mono PelnoRio.exe "$@"
