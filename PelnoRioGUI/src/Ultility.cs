@@ -354,6 +354,19 @@ public static class Ultility
         
     }
     /// <summary>
+    /// Closes and releases the Crystal report a viewer shows and takes it off the viewer.
+    /// </summary>
+    public static void CloseReport(CrystalDecisions.Windows.Forms.CrystalReportViewer viewer)
+    {
+        var document = viewer.ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
+        viewer.ReportSource = null;
+        if (document != null)
+        {
+            document.Close();
+            document.Dispose();
+        }
+    }
+    /// <summary>
     /// Controls.Clear removes the previous form without disposing it. Adding a Form to a panel
     /// needs TopLevel set to false beforehand, or Add throws.
     /// </summary>

@@ -94,13 +94,7 @@ namespace PelnoRio.GUI.Report
             }
             if (disposing && (this.rptViewer != null))
             {
-                ReportDocument reportDocument = this.rptViewer.ReportSource as ReportDocument;
-                this.rptViewer.ReportSource = null;
-                if (reportDocument != null)
-                {
-                    reportDocument.Close();
-                    reportDocument.Dispose();
-                }
+                Ultility.CloseReport(this.rptViewer);
             }
             base.Dispose(disposing);
         }

@@ -125,19 +125,14 @@ namespace PelnoRio.GUI.Report
             {
                 ShowWait();
                 reloadData();
-                ReportDocument oldDocument = rptViewer.ReportSource as ReportDocument;
                 ReportDocument rptDocument = new ReportDocument();
                 
                 // The path is built from the executable's folder, not the working directory.
                 rptUrl = Path.GetDirectoryName(Application.ExecutablePath) + "\\Report\\BienBanThongKeABCD.rpt";
                 rptDocument.Load(rptUrl);
                 rptDocument.SetDataSource(ReportData);
+                Ultility.CloseReport(rptViewer);
                 rptViewer.ReportSource = rptDocument;
-                if (oldDocument != null)
-                {
-                    oldDocument.Close();
-                    oldDocument.Dispose();
-                }
                 rptViewer.Visible = true;
                 rptViewer.RefreshReport();
             }
@@ -202,13 +197,7 @@ namespace PelnoRio.GUI.Report
             }
             if (disposing && rptViewer != null)
             {
-                ReportDocument currentDocument = rptViewer.ReportSource as ReportDocument;
-                if (currentDocument != null)
-                {
-                    rptViewer.ReportSource = null;
-                    currentDocument.Close();
-                    currentDocument.Dispose();
-                }
+                Ultility.CloseReport(rptViewer);
             }
             base.Dispose(disposing);
         }

@@ -104,17 +104,12 @@ namespace PelnoRio.GUI.Report
         private void LoadReport()
         {
             reloadData();
-            ReportDocument oldDocument = rptViewer.ReportSource as ReportDocument;
             ReportDocument rptDocument = new ReportDocument();
             rptUrl = Path.GetDirectoryName(Application.ExecutablePath) + "\\Report\\BangDiem\\BienBanThongKeLoi.rpt";
             rptDocument.Load(rptUrl);
             rptDocument.SetDataSource(ListBienBan);
+            Ultility.CloseReport(rptViewer);
             rptViewer.ReportSource = rptDocument;
-            if (oldDocument != null)
-            {
-                oldDocument.Close();
-                oldDocument.Dispose();
-            }
             rptViewer.Visible = true;
             rptViewer.RefreshReport();
         }
@@ -157,13 +152,7 @@ namespace PelnoRio.GUI.Report
             }
             if (disposing && rptViewer != null)
             {
-                ReportDocument currentDocument = rptViewer.ReportSource as ReportDocument;
-                if (currentDocument != null)
-                {
-                    rptViewer.ReportSource = null;
-                    currentDocument.Close();
-                    currentDocument.Dispose();
-                }
+                Ultility.CloseReport(rptViewer);
             }
             base.Dispose(disposing);
         }

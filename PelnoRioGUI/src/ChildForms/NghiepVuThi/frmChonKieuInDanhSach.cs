@@ -63,8 +63,7 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
             frm.Controls.Add(rptViewer);
             frm.Load += delegate { rptViewer.RefreshReport(); };
             frm.ShowDialog();
-            doc.Close();
-            doc.Dispose();
+            Ultility.CloseReport(rptViewer);
         }
 
         private void InitializeComponent()
