@@ -260,7 +260,7 @@ namespace PelnoRio.Tests
             Assert.Equal(maMH, hp.MaMH);
             Assert.Equal(hp.MaHP, frmHocPhan.HocPhanId);
             string cauHoi = "Đơn vị đo dung lượng nhỏ nhất của bộ nhớ là gì?";
-            using (var d = new Dialogs().Answer(DialogResult.OK).Answer(DialogResult.OK).Answer(DialogResult.Yes))
+            using (var d = new Dialogs().Answer(DialogResult.OK).Answer(DialogResult.OK).Answer(DialogResult.OK).Answer(DialogResult.Yes))
             {
                 Press(f, "btnAdd");
                 Press(f, "btnSave");
@@ -296,8 +296,15 @@ namespace PelnoRio.Tests
 
                 Call(f, "gridData_CellClick", null, new DataGridViewCellEventArgs(0, 1));
                 Assert.Equal(2, ((DataGridView)Dialogs.Field(chn, "gridCauHoiNho")).Rows.Count);
+                // An option taken off a kept sub-question is deleted; the saved question is then
+                // deleted while still selected.
+                Press(f, "btnEdit");
+                Press(chnPA, "btnXoa");
+                Press(f, "btnSave");
+                Assert.Equal(3, new BaseBusiness<PhuongAn>().GetAll(o => o.MaCHN > 0).Count());
                 Press(f, "btnDelete");
-                Assert.Equal(new[] { "Vui lòng nhập: Nội dung", "Đã ghi nhận thành công", "Quí vị có thực sự muốn xóa bản ghi này?" }, d.Messages);
+                Assert.Equal(1, ((DataGridView)Dialogs.Field(f, "gridCauHoi")).Rows.Count);
+                Assert.Equal(new[] { "Vui lòng nhập: Nội dung", "Đã ghi nhận thành công", "Đã ghi nhận thành công", "Quí vị có thực sự muốn xóa bản ghi này?" }, d.Messages);
             }
             CauHoi ch = new BaseBusiness<CauHoi>().GetAll().Single();
             Assert.Equal(cauHoi, Text(ch.NoiDung));
@@ -307,6 +314,20 @@ namespace PelnoRio.Tests
             Assert.Equal(new[] { "A:Bit:1", "B:Byte:0" }, new BaseBusiness<PhuongAn>().GetAll(o => o.MaCH == ch.MaCH).OrderBy(o => o.KyHieu).ToList()
                 .Select(o => o.KyHieu + ":" + Text(o.LoiDan) + ":" + o.Diem));
             Assert.False(new BaseBusiness<CauHoiNho>().Any(o => o.MaCH != ch.MaCH));
+
+            // Given sub-questions, the question's own options go.
+            using (new Dialogs())
+            {
+                Call(f, "gridData_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+                Press(f, "btnEdit");
+                ((CheckBox)Dialogs.Field(f, "chkCoCHN")).Checked = true;
+                var chn = (ucCauHoiNho)Dialogs.Field(f, "ucCauHoiNho1");
+                Press(chn, "btnThem");
+                Set(chn, "txtNoiDung", "Bit có mấy giá trị?");
+                Option((ucPhuongAn)Dialogs.Field(chn, "ucPhuongAn1"), "Hai", "1");
+                Press(f, "btnSave");
+            }
+            Assert.Equal(new[] { "A:Hai" }, new BaseBusiness<PhuongAn>().GetAll(o => o.MaCH == ch.MaCH).ToList().Select(o => o.KyHieu + ":" + Text(o.LoiDan)));
         }
 
         /// <summary>A .docx in the bank's markup: a question, then a group of two sub-questions; the

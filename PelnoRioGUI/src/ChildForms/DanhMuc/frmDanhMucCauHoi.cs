@@ -460,6 +460,16 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                                     new BaseBusiness<PhuongAn>().Delete(o => o.MaCHN == oldCHN.MaCHN);
                                 }
                             }
+                            // Stored options in none of the kept sub-questions' lists (options
+                            // removed from a sub-question, or the question's own options from
+                            // before it had sub-questions) are deleted too.
+                            List<PhuongAn> lstChnPA = lstChnCache.SelectMany(o => o.PhuongAns).ToList();
+                            List<PhuongAn> lstDelPA = busPhuongAn.GetAll(o => o.MaCH == obj.MaCH).ToList();
+                            foreach (PhuongAn o in lstDelPA)
+                            {
+                                if (!lstChnPA.Any(x => x.MaPA == o.MaPA))
+                                    new BaseBusiness<PhuongAn>().Delete(o.MaPA);
+                            }
                             foreach (var item in lstChnCache)
                             {
                                 item.CauHoiNho.MaCH = obj.MaCH;
@@ -590,10 +600,11 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
                 if (MessageBox.Show("Quí vị có thực sự muốn xóa bản ghi này?", "Xác nhận", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // Removes the question and its sub-question rows. The list entry is then
-                    // dropped locally and the grid is rebound without a database read.
+                    // dropped locally, found by its key as a save reloads the list with new
+                    // instances, and the grid is rebound without a database read.
                     new BaseBusiness<CauHoi>().ExecuteNonQuerry("Delete CauHoi where MaCH=@MaCH", new SqlCeParameter("MaCH", this.CurrentObj.MaCH));
                     new BaseBusiness<CauHoiNho>().ExecuteNonQuerry("Delete CauHoiNho where MaCH=@MaCH", new SqlCeParameter("MaCH", this.CurrentObj.MaCH));
-                    CurrentList.Remove(CurrentObj);
+                    CurrentList.RemoveAll(o => o.MaCH == CurrentObj.MaCH);
                     this.LoadDataToGridView(false);
                     Clear();
                 }
