@@ -133,7 +133,8 @@ namespace PelnoRio.Tests
             string good = Xlsx("ds.xlsx", new object[] { "Họ tên", "Ngày sinh", "Lớp", "SBD", "Mã gốc" },
                 new object[] { "Lê Văn Cường", new DateTime(2008, 6, 1), "10A2", 3, "HS1" }, new object[] { "Vũ Thị Dung", "7/9/2008", "10A2", "", "HS2" });
             string bad = Xlsx("loi.xlsx", new object[] { "Họ tên", "Ngày sinh" }, new object[] { "Bùi Văn Em", "12/04/2008" }, new object[] { "Ngô Thị Giang", "31/02/2008" });
-            foreach (string file in new[] { good, bad })
+            string blank = Xlsx("trong.xlsx", new object[] { "Họ tên", "Ngày sinh" }, new object[] { "Đinh Văn Hùng", "" });
+            foreach (string file in new[] { good, blank, bad })
                 using (var d = new Dialogs().File(file).On<frmPreviewExcelFile>(p => Dialogs.Click(p, "btnChon")))
                 {
                     home.btnNhapDSThiExcel.PerformClick();
@@ -145,7 +146,7 @@ namespace PelnoRio.Tests
                         Assert.Equal(new[] { "Vũ Thị Dung 07/09/2008  10A2 HS2", "Lê Văn Cường 01/06/2008 000003 10A2 HS1" },
                             List.Nguon.Select(o => string.Join(" ", o.HoTen, o.NgaySinh.Value.ToString("dd/MM/yyyy"), o.SBD, o.TenNguon, o.MaGoc)));
                     }
-                    else Assert.Equal(new[] { "Sai Ngày sinh thí sinh Ngô Thị Giang: Ngày sinh 31/02/2008" }, d.Messages);
+                    else Assert.Equal(new[] { file == bad ? "Sai Ngày sinh thí sinh Ngô Thị Giang: Ngày sinh 31/02/2008" : "Sai Ngày sinh thí sinh Đinh Văn Hùng: Ngày sinh " }, d.Messages);
                 }
             Assert.Equal("Bùi Văn Em", List.Nguon.Single().HoTen);
         }
@@ -225,6 +226,12 @@ namespace PelnoRio.Tests
             home.btnNgatPhong.PerformClick();
             Assert.Equal(new[] { "1", "1", "2", "2", "3" }, Rows(o => o.SoPhong).Select(s => s.Split(':')[1]));
             Assert.Equal("Ngắt phòng", home.btnNgatPhong.Text);
+            grid.ClearSelection();
+            using (var d = new Dialogs())
+            {
+                home.btnNgatPhong.PerformClick();
+                Assert.Equal(new[] { "Chưa chọn vị trí ngắt phòng. Vui lòng chọn vị trí ngắt trong bảng Danh sách thí sinh!" }, d.Messages);
+            }
         }
 
         private static string[] Shown(Form viewer)

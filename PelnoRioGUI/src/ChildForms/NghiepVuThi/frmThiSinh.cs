@@ -931,7 +931,7 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
         /// </summary>
         public void TachPhong()
         {
-            if (gridDanhSach.SelectedRows == null || (gridDanhSach.SelectedRows != null && gridDanhSach.SelectedRows.Count > 0 && (gridDanhSach.SelectedRows[0] == null || gridDanhSach.SelectedRows[0].Index < 0)))
+            if (gridDanhSach.SelectedRows == null || gridDanhSach.SelectedRows.Count == 0 || gridDanhSach.SelectedRows[0] == null || gridDanhSach.SelectedRows[0].Index < 0)
             {
                 MessageBox.Show("Chưa chọn vị trí ngắt phòng. Vui lòng chọn vị trí ngắt trong bảng Danh sách thí sinh!");
                 return;
@@ -1095,7 +1095,7 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
                     {
 
                         DateTime standardDate;
-                        bool isDate = DateTime.TryParseExact(dr[1].ToString().Trim().Split(" ".ToCharArray(), StringSplitOptions.RemoveEmptyEntries)[0], "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.AssumeLocal, out standardDate);
+                        bool isDate = DateTime.TryParseExact(dr[1].ToString().Trim().Split(" ".ToCharArray(), StringSplitOptions.RemoveEmptyEntries).FirstOrDefault(), "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.AssumeLocal, out standardDate);
 
                         if (isDate) p.NgaySinh = standardDate;
 
@@ -1103,7 +1103,7 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
                         {
                             // The second pattern accepts unpadded text such as 5/3/2001, which the
                             // dd/MM/yyyy pattern rejects.
-                            isDate = DateTime.TryParseExact(dr[1].ToString().Trim().Split(" ".ToCharArray(), StringSplitOptions.RemoveEmptyEntries)[0], "d/M/yyyy", null, System.Globalization.DateTimeStyles.AssumeLocal, out standardDate);
+                            isDate = DateTime.TryParseExact(dr[1].ToString().Trim().Split(" ".ToCharArray(), StringSplitOptions.RemoveEmptyEntries).FirstOrDefault(), "d/M/yyyy", null, System.Globalization.DateTimeStyles.AssumeLocal, out standardDate);
                             if (isDate) p.NgaySinh = standardDate;
                         }
 
@@ -1186,9 +1186,12 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
         private void backgroundPushAll_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
 
-            // The source list is emptied whether or not anything was inserted. The exam list is
-            // reread only when rows were processed.
-            Nguon.Clear();
+            // The source list is emptied once the batch insert has succeeded; after an error it
+            // is kept and the error shown. The exam list is reread only when rows were processed.
+            if (e.Error != null)
+                MessageBox.Show("Xẩy ra lỗi, danh sách nguồn chưa được ghi vào danh sách thi.");
+            else
+                Nguon.Clear();
             if (change == true)
             {
                 ReloadNguon();
@@ -1242,12 +1245,15 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
 
         /// <summary>
         /// Completion runs on the UI thread. It puts the moved rows back into the source list,
-        /// rereads the exam list and closes the progress dialog. Closing that dialog ends the
-        /// ShowDialog call in the button handler.
+        /// rereads the exam list and closes the progress dialog; after an error in the batch
+        /// delete it shows the error instead. Closing that dialog ends the ShowDialog call in the
+        /// button handler.
         /// </summary>
         private void backgroundRemoveAll_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (change == true)//refesh data
+            if (e.Error != null)
+                MessageBox.Show("Xẩy ra lỗi, thí sinh chưa được xóa khỏi danh sách thi.");
+            else if (change == true)//refesh data
             {
                 if (!deleteOnly)
                     foreach (ThiSinh ts in tmpNguon)
