@@ -161,6 +161,8 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                ReportError("Xẩy ra lỗi, chưa nạp được danh sách học viên.");
             this.Close();
         }
 

@@ -161,11 +161,16 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
         #endregion
 
         private List<ThiSinh> tmpList;
+        // The start number and the mode, read from the controls on the UI thread for the worker.
+        private long batDauTu;
+        private bool boSung;
         private void btnDongY_Click(object sender, EventArgs e)
         {
             // Stays disabled until the worker completes, so a second click cannot start the busy
             // BackgroundWorker again.
             btnOK.Enabled = false;
+            batDauTu = MyConvert.ToLong(txtBatDauTu.Text, 1);
+            boSung = radBoSung.Checked;
             backgroundWorker1.RunWorkerAsync();
         }
 
@@ -206,10 +211,10 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
 
         private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         { 
-            long BatDauTu = MyConvert.ToLong(txtBatDauTu.Text, 1);
+            long BatDauTu = batDauTu;
             // Full renumbering takes every candidate of the current major exam; supplementary
             // numbering takes only those with a null or empty SBD.
-            if (radBoSung.Checked==false)
+            if (boSung==false)
             {
                 tmpList = bs.GetAll(o => o.MaKTLon == Ultility.CurrentKyThiLonObj.MaKTLon).ToList<ThiSinh>();
             } else
@@ -235,6 +240,11 @@ namespace PelnoRio.GUI.ChildForms.NghiepVuThi
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             btnOK.Enabled = true;
+            if (e.Error != null)
+            {
+                MessageBox.Show("Xẩy ra lỗi, số báo danh chưa được ghi.");
+                return;
+            }
             // Close, not Hide: under Mono a hidden modal window leaves the main window disabled.
             this.Close();
         }
