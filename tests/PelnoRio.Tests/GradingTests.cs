@@ -137,6 +137,9 @@ namespace PelnoRio.Tests
             Assert.Equal(new[] { 0, 0, 1, 2, -1, -2 }, sbd);
             Assert.Equal(new[] { 1, -2, -1 }, code);
             Assert.Equal(new[] { 0, 1, -2, -1, 3, -1, 9 }, answers.Take(7));
+            // Each printed layout of the marked form has its recognizer.
+            foreach (int phieuInMau in new[] { 1, 2, 3, 4, 5 })
+                Assert.Equal(1, frmChamThi.NhanDangAnh(1, phieuInMau, sheet, 6, 6, "", "", ref sbd, ref code, ref answers));
             // The viewer's checked image of the sheet.
             string testing = frmHienThiFileAnh.url(sheet, "s1.jpg");
             Assert.Equal(File.ReadAllBytes(Path.Combine(BaiThi, "s1.jpg")), File.ReadAllBytes(testing + "\\s1.jpg"));
@@ -278,9 +281,14 @@ namespace PelnoRio.Tests
             Candidates("000006");
             var home = StartAsAdmin();
             Grade();
+            Candidates("000007");
             home.btnXuLyKetQuaCham.PerformClick();
             Application.DoEvents();
             var fix = (frmChamTrucTiep)home.ActiveMdiChild;
+            // Every candidate is listed, one without a score row too.
+            Field<CheckBox>(fix, "chbHienThi").Checked = false;
+            Assert.Equal(7, Field<DataGridView>(fix, "gridDSChonTS").Rows.Count);
+            Field<CheckBox>(fix, "chbHienThi").Checked = true;
             var sheets = Field<DataGridView>(fix, "gridDanhSach");
             Assert.Equal(new[] { "KO_BT1[SaiMaDT].jpg", "KO_BT2[SaiSBD].jpg", "KO_BT3[SaiSBD].jpg" }, sheets.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
 

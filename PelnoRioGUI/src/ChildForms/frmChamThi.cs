@@ -333,11 +333,11 @@ namespace PelnoRio.GUI.ChildForms
                 }
                 else if (phieuInMau == 2)
                     ket_qua_nhan_dang = PelnoRio.Business.Functions.RecognizeTestsKCT(duongDanAnh, FileOutPath, SoCH1, SoCH2, ArrSBD, ArrMaDT, ArrKQ);
-                else if (phieuInMau == 2)
+                else if (phieuInMau == 3)
                     ket_qua_nhan_dang = PelnoRio.Business.Functions.RecognizeTestsKDT(duongDanAnh, FileOutPath, SoCH1, SoCH2, ArrSBD, ArrMaDT, ArrKQ);
-                else if (phieuInMau == 2)
+                else if (phieuInMau == 4)
                     ket_qua_nhan_dang = PelnoRio.Business.Functions.RecognizeTestsKKT(duongDanAnh, FileOutPath, SoCH1, SoCH2, ArrSBD, ArrMaDT, ArrKQ);
-                else if (phieuInMau == 2)
+                else if (phieuInMau == 5)
                     ket_qua_nhan_dang = PelnoRio.Business.Functions.RecognizeTestsKBL(duongDanAnh, FileOutPath, SoCH1, SoCH2, ArrSBD, ArrMaDT, ArrKQ);
             }
             else

@@ -1168,13 +1168,13 @@ namespace PelnoRio.GUI.ChildForms.DanhMuc
         }
 
         /// <summary>
-        /// Takes the first score row with this SBD, so dsDiem must contain one. The checked branch
-        /// of ReloadListSrch ensures this by filtering.
+        /// Takes the first score row with this SBD; a candidate without one has state 0 (not
+        /// graded).
         /// </summary>
         private int TrangThaiDiemThiSinh(ThiSinh thiSinh, List<Diem> dsDiem)
         {
             Diem diem = dsDiem.Where(o => o.SBD == thiSinh.SBD).FirstOrDefault();
-            return diem.TrangThai;
+            return diem == null ? 0 : diem.TrangThai;
         }
         #endregion
 
