@@ -77,6 +77,7 @@ namespace PelnoRio.Tests
             Assert.Equal(6, grid.Rows.Count);
             Assert.Equal(new[] { "Toán", "Ngữ văn" }, grid.Columns.Cast<DataGridViewColumn>().Skip(8).Where(c => c.Visible).Select(c => c.HeaderText));
             Assert.Equal(new object[] { "000003", 7.5f, 9f }, new[] { 1, 8, 9 }.Select(i => grid.Rows[2].Cells[i].Value));
+            Assert.Equal(new BaseBusiness<ThiSinh>().GetAll().OrderBy(o => o.SBD).Select(o => o.MaTS), new BaseBusiness<DiemTongHop>().GetAll().OrderBy(o => o.SBD).Select(o => o.MaTS));
 
             string file = Path.Combine(Folder, "bangdiem.xlsx");
             using (new Dialogs().File(file))

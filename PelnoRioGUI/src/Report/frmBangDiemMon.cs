@@ -45,7 +45,7 @@ namespace PelnoRio.GUI.Report
             new DataSet();
             this.rptViewer.LocalReport.ReportPath = Path.GetDirectoryName(Application.ExecutablePath) + @"\Report\rptBangDiemTongHop.rdlc";
             new ReportDataSource();
-            // Every DiemTongHop row is bound to the report, with no filter on the current exam.
+            // Every DiemTongHop row is read; only the current exam's rows are bound below.
             List<DiemTongHop> dataSource = new BaseBusiness<DiemTongHop>().GetAll().ToList<DiemTongHop>();
             // The default exam must be loaded before CurrentKyThiLonObj is read. Its TenKT is
             // upper-cased for the title.
@@ -79,7 +79,7 @@ namespace PelnoRio.GUI.Report
                 paramList.Add(new ReportParameter("ShowD" + j.ToString(), "True"));
             }
             this.rptViewer.LocalReport.SetParameters(paramList);
-            this.rptViewer.LocalReport.DataSources.Add(new ReportDataSource("datasetBangDiem", dataSource));
+            this.rptViewer.LocalReport.DataSources.Add(new ReportDataSource("datasetBangDiem", dataSource.Where(o => o.MaKTLon == currentKyThiLonObj.MaKTLon).ToList()));
             this.rptViewer.RefreshReport();
         }
 

@@ -37,8 +37,7 @@ namespace PelnoRio.DataAccess
                             {
                                 SqlCeUpdatableRecord record = resultSet.CreateRecord();
                                 {
-                                    // Ordinals 1 and 2 both receive MaKTLon.
-                                    record.SetInt64(1, d.MaKTLon);
+                                    record.SetInt64(1, d.MaTS);
                                     record.SetInt64(2, d.MaKTLon);
                                     if (d.SBD != null)
                                         record.SetString(3, d.SBD);
